@@ -1,0 +1,23 @@
+using ProgrammerModule;
+using HelperLibrary;
+
+
+namespace SensorModule.Functions
+{
+    /// <summary>
+    /// Addressed to the given sensor; it carries no data and expects no reply.
+    /// </summary>
+    class EnterTestMode : DeviceFunction
+    {
+        public EnterTestMode(byte sensor)
+        {
+            cmd = 0x11;
+            sensorSelect = sensor;
+            noBytesOfData = 0x00;
+            noBytesOfDataResponse = 0x00;
+
+            byte[] tmpArr = { 0xaa, cmd, sensorSelect, noBytesOfData, noBytesOfDataResponse };
+            DataOutAdd(tmpArr);
+        }
+    }
+}

@@ -1,0 +1,24 @@
+using ProgrammerModule;
+using HelperLibrary;
+
+
+namespace SensorModule.Functions.Program_Ext_EEPROM
+{
+    /// <summary>
+    /// Declares 17 data bytes and no reply; sensor select is fixed at 0.
+    /// </summary>
+    class burnEXTEeprom : DeviceFunction
+    {
+        public burnEXTEeprom()
+        {
+            cmd = 0x23;
+            sensorSelect = 0x0;
+            noBytesOfData = 0x11;
+            noBytesOfDataResponse = 0x00;
+
+
+            byte[] tmpArr = { 0xaa, cmd, sensorSelect, noBytesOfData, noBytesOfDataResponse };
+            DataOutAdd(tmpArr);
+        }
+    }
+}

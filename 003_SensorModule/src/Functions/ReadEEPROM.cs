@@ -1,0 +1,23 @@
+using ProgrammerModule;
+using HelperLibrary;
+
+
+namespace SensorModule.Functions
+{
+    /// <summary>
+    /// Expects a 36-byte reply, which readEEPROM splits into 18 words, MSB first.
+    /// </summary>
+    class ReadEEPROM : DeviceFunction
+    {
+        public ReadEEPROM(byte sensor)
+        {
+            cmd = 0x10;
+            sensorSelect = sensor;
+            noBytesOfData = 0x00;
+            noBytesOfDataResponse = 0x24;
+
+            byte[] tmpArr = { 0xaa, cmd, sensorSelect, noBytesOfData, noBytesOfDataResponse };
+            DataOutAdd(tmpArr);
+        }
+    }
+}

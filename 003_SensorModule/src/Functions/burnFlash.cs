@@ -1,0 +1,23 @@
+using ProgrammerModule;
+using HelperLibrary;
+
+
+namespace SensorModule.Functions
+{
+    /// <summary>
+    /// The header declares 14 data bytes and no reply; sensor select is always 0.
+    /// </summary>
+    class burnFlash : DeviceFunction
+    {
+        public burnFlash()
+        {
+            cmd = 0x32;
+            sensorSelect = 0x0;
+            noBytesOfData = 0x0e;
+            noBytesOfDataResponse = 0x00;
+
+            byte[] tmpArr = { 0xaa, cmd, sensorSelect, noBytesOfData, noBytesOfDataResponse };
+            DataOutAdd(tmpArr);
+        }
+    }
+}

@@ -1,0 +1,24 @@
+using ProgrammerModule;
+using HelperLibrary;
+
+
+namespace SensorModule.Functions
+{
+    /// <summary>
+    /// Declares 2 data bytes and no reply, with sensor select 0; like every header here it starts
+    /// with 0xaa.
+    /// </summary>
+    class initMCU : DeviceFunction
+    {
+        public initMCU()
+        {
+            cmd = 0x22;
+            sensorSelect = 0x0;
+            noBytesOfData = 0x02;
+            noBytesOfDataResponse = 0x00;
+
+            byte[] tmpArr = { 0xaa, cmd, sensorSelect, noBytesOfData, noBytesOfDataResponse };
+            DataOutAdd(tmpArr);
+        }
+    }
+}
