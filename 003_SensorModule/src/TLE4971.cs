@@ -47,7 +47,7 @@ namespace SensorModule
             EepromFilename = EepromCam00Filename;
             CreateMemory();
 
-            mLog.Log("Init MCU Started");
+            mLog.Log("Init MCU Started", Logger.LogLevel.INFORMATION);
         }
 
         public override Memory readEEPROM(byte sensor)
@@ -58,7 +58,7 @@ namespace SensorModule
 
             // The reply is decoded as 16-bit words, most significant byte first; a 36-byte reply
             // gives 18 words.
-            ushort[] ByteArray = ByteConversions.ToUint16FromArray(CmdReadEEPROM.DataIn.ToArray(), ByteConversions.eByteOrdering.MsbFirst);
+            ushort[] ByteArray = ByteConversions.ToUint16FromArray(CmdReadEEPROM.DataIn.ToArray(), ByteConversions.eByteOrdering.BigEndian);
 
             ushort i = 0;
             // Each memory line takes the next word in order, so the map must not have more lines

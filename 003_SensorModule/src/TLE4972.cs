@@ -46,7 +46,7 @@ namespace SensorModule
 
             EepromFilename = EepromCam00Filename;
 
-            mLog.Log("Init MCU Started");
+            mLog.Log("Init MCU Started", Logger.LogLevel.INFORMATION);
                   
 
         }
@@ -85,7 +85,7 @@ namespace SensorModule
             DeviceFunction CmdReadEEPROM = new ReadEEPROM(sensor);
             mPrg.AccessFunction(ref CmdReadEEPROM);
 
-            ushort[] ByteArray = ByteConversions.ToUint16FromArray(CmdReadEEPROM.DataIn.ToArray(), ByteConversions.eByteOrdering.MsbFirst);
+            ushort[] ByteArray = ByteConversions.ToUint16FromArray(CmdReadEEPROM.DataIn.ToArray(), ByteConversions.eByteOrdering.BigEndian);
 
             ushort i = 0;
             foreach (MemoryLine mLine in Eeprom.MemoryContent)

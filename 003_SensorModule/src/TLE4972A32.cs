@@ -48,7 +48,7 @@ namespace SensorModule
             EepromFilename = EepromCam00Filename;
             CreateMemory();
 
-            mLog.Log("Init MCU Started");
+            mLog.Log("Init MCU Started", Logger.LogLevel.INFORMATION);
             
         }
 
@@ -71,7 +71,7 @@ namespace SensorModule
 
             // Words are built MSB first and word i goes to memory line i, so the map may not hold
             // more lines than words returned.
-            ushort[] ByteArray = ByteConversions.ToUint16FromArray(CmdReadEEPROM.DataIn.ToArray(), ByteConversions.eByteOrdering.MsbFirst);
+            ushort[] ByteArray = ByteConversions.ToUint16FromArray(CmdReadEEPROM.DataIn.ToArray(), ByteConversions.eByteOrdering.BigEndian);
 
             ushort i = 0;
             foreach (MemoryLine mLine in Eeprom.MemoryContent)

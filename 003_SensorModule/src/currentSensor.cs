@@ -69,7 +69,7 @@ namespace SensorModule
             }
             catch
             {
-                mLog.Log("Init failed", Logger.LogLevel.ERRORS);
+                mLog.Log("Init failed", Logger.LogLevel.ERROR);
                 return false;
             }
 
@@ -293,7 +293,7 @@ namespace SensorModule
             // first 12 bytes are calibration data 
             // last 2 are output mode
 
-            UInt16[] calibrationdata= HelperLibrary.ByteConversions.ToUint16FromArray(func.DataIn.ToArray(), HelperLibrary.ByteConversions.eByteOrdering.LitteEndian);
+            UInt16[] calibrationdata= HelperLibrary.ByteConversions.ToUint16FromArray(func.DataIn.ToArray(), HelperLibrary.ByteConversions.eByteOrdering.LittleEndian);
 
             // Each word is reinterpreted as signed and scaled back by 1/1000. The offsets are
             // stored in configClass even when the marker check below fails.
@@ -446,7 +446,7 @@ namespace SensorModule
             //get register value
             func = new getRegisterValue(sensor);
             mPrg.AccessFunction(ref func);
-            return HelperLibrary.ByteConversions.ToUint16FromArray(func.DataIn.ToArray(), HelperLibrary.ByteConversions.eByteOrdering.LitteEndian)[0];
+            return HelperLibrary.ByteConversions.ToUint16FromArray(func.DataIn.ToArray(), HelperLibrary.ByteConversions.eByteOrdering.LittleEndian)[0];
         }
 
     
@@ -475,7 +475,7 @@ namespace SensorModule
             ProgrammerModule.DeviceFunction func = new readTemperature();
             mPrg.AccessFunction(ref func);
 
-            return HelperLibrary.ByteConversions.ToUint16FromArray(func.DataIn.ToArray(), HelperLibrary.ByteConversions.eByteOrdering.LitteEndian);
+            return HelperLibrary.ByteConversions.ToUint16FromArray(func.DataIn.ToArray(), HelperLibrary.ByteConversions.eByteOrdering.LittleEndian);
 
         }
 

@@ -1,6 +1,6 @@
 using HelperLibrary;
 using FTDIDeviceModule;
-using HelperLibrary.ByteConversions;
+using static HelperLibrary.ByteConversions;
 
 
 namespace ProgrammerModule
@@ -126,7 +126,7 @@ namespace ProgrammerModule
         /// The programmer copies this value once in its constructor, so a later change to the field
         /// does not reach an existing programmer.
         /// </summary>
-        private const eByteOrdering cByteOrdering = eByteOrdering.LSB;
+        private const eByteOrdering cByteOrdering = eByteOrdering.LittleEndian;
 
         #endregion constants
 

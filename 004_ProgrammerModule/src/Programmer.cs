@@ -6,7 +6,7 @@ using System.Text;
 using HelperLibrary;
 using FTDIDeviceModule;
 
-using HelperLibrary.ByteConversions;
+using static HelperLibrary.ByteConversions;
 
 namespace ProgrammerModule
 {

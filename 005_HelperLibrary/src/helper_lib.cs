@@ -162,7 +162,8 @@ namespace HelperLibrary
             WARNING         = 1,
             ERROR           = 2,
             CRITICAL_ERROR  = 3,
-            EXCEPTION       = 4
+            EXCEPTION       = 4,
+            DEBUG           = 5
         };
 
         #endregion

@@ -825,7 +825,7 @@ namespace EvalkitSoftware.View
 
         private bool checkIfExtEEPROMIsPresent()
         {
-            DeviceFunction checkIfEEPROMPresent = new FW_Commands.Program_Ext_EEPROM.checkIfEEPROMPresent();
+            DeviceFunction checkIfEEPROMPresent = new SensorModule.Functions.Program_Ext_EEPROM.checkIfEEPROMPresent();
             mProgrammer.AccessFunction(ref checkIfEEPROMPresent);
 
             // Only a first reply byte of exactly 1 counts as present. 0 and every other value

@@ -8,7 +8,7 @@ using System.Windows.Forms;
 using ProgrammerModule;
 using SensorModule;
 using HelperLibrary;
-using EvalkitSoftware.FW_Commands.Program_Ext_EEPROM;
+using SensorModule.Functions.Program_Ext_EEPROM;
 using System.Globalization;
 using System.IO;
 using System.Xml;

@@ -7,7 +7,7 @@ namespace SensorModule.Functions.Program_Ext_EEPROM
     /// <summary>
     /// Declares 17 data bytes and no reply; sensor select is fixed at 0.
     /// </summary>
-    class burnEXTEeprom : DeviceFunction
+    public class burnEXTEeprom : DeviceFunction
     {
         public burnEXTEeprom()
         {

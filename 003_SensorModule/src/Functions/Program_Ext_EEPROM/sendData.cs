@@ -6,7 +6,7 @@ namespace SensorModule.Functions.Program_Ext_EEPROM
     /// <summary>
     /// Queues the bytes exactly as given, with no header added.
     /// </summary>
-    class sendData : DeviceFunction
+    public class sendData : DeviceFunction
     {
         public sendData(byte[] data)
         {
