@@ -123,9 +123,10 @@ namespace MemoryModule
             MemLine.Reverse();
             foreach (MemoryBlock block in MemLine)
             {
-                // Each block value is shifted to its bit offset and added, mirroring the layout of
-                // SetLine.
-                FullContent = FullContent + (UInt32)(block.Value << shiftBits);
+                // Each block value is masked to its Length, shifted to its bit offset and added,
+                // mirroring the layout of SetLine, so a negative signed value stays in its block.
+                UInt32 mask = (block.Length >= 32) ? UInt32.MaxValue : ((1u << (int)block.Length) - 1);
+                FullContent = FullContent + (((UInt32)block.Value & mask) << shiftBits);
                 shiftBits += (int)block.Length;
             }
             MemLine.Reverse();
