@@ -49,6 +49,7 @@ namespace EvalkitSoftware
                 mLog = Singleton<Logger>.Instance;
                 // Plain concatenation, so LogPath must end with a directory separator; the same
                 // holds for ApplicationSettingPath below.
+                Directory.CreateDirectory(Properties.Settings.Default.LogPath);
                 mLog.LogFileName = Path.GetFullPath(Properties.Settings.Default.LogPath) + Properties.Settings.Default.LogFileName;
                 mLog.LogEnable = true;
 
@@ -214,7 +215,7 @@ namespace EvalkitSoftware
                 }
                 catch (Exception ex)
                 {
-                    mLog.Log(ex.Message, Logger.LogLevel.FatalError);
+                    mLog.Log(ex.Message, Logger.LogLevel.CRITICAL_ERROR);
                 }
             }
         }
@@ -257,7 +258,7 @@ namespace EvalkitSoftware
                 spd.WriteTimeout = Properties.Settings.Default.SerialPortTimout;
 
                 currentSensorProgrammer prg = new currentSensorProgrammer(ref spd, (CurrentConfig)config);
-                mLog.Log("OpenConnection", Logger.LogLevel.Info);
+                mLog.Log("OpenConnection", Logger.LogLevel.INFORMATION);
                 prg.OpenConnection();
                 prg.CloseConnection();
                 mAvailableProgrammer.Add(prg);
@@ -266,7 +267,7 @@ namespace EvalkitSoftware
             catch (Exception e)
             {
                 MessageBox.Show(e.Message, "Connection failing", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly);
-                mLog.Log(e.Message, Logger.LogLevel.FatalError);
+                mLog.Log(e.Message, Logger.LogLevel.CRITICAL_ERROR);
             }
 
             return found;
@@ -357,6 +358,7 @@ namespace EvalkitSoftware
         {
             try
             {
+                StartLogWindow();
                 // Create MainWindow
                 StartMainWindow();
 
@@ -366,11 +368,11 @@ namespace EvalkitSoftware
             }
             catch (Exception e)
             {
-                mLog.Log(e.Message, Logger.LogLevel.CriticalError);
+                mLog.Log(e.Message, Logger.LogLevel.CRITICAL_ERROR);
                 ShowCriticalError("Error starting up the application\n" + e.Message);
                 return;
             }
-            mLog.Log("App Manager: Startup Done", Logger.LogLevel.Info);
+            mLog.Log("App Manager: Startup Done", Logger.LogLevel.INFORMATION);
         }
     }
 }

@@ -210,7 +210,7 @@ namespace EvalkitSoftware
             }
             catch
             {
-                Logger.LogLevel level = Logger.LogLevel.Warning;
+                Logger.LogLevel level = Logger.LogLevel.WARNING;
                 Singleton<Logger>.Instance.Log("Error at reading eeprom. Default values of 10", level);
                 configClass.outputModeEEPS1 = 10;
                 configClass.outputModeEEPS2 = 10;

@@ -220,7 +220,7 @@ namespace EvalkitSoftware.View
             MemoryBlock CurBlock = CurDisplMem.FindBlock(BlockName);
             if (CurBlock != null)
             {
-                if (CurBlock.BlockType == MemoryBlock.eBlockType.PRECAL)
+                if (CurBlock.BlockType == MemoryBlock.eBlockType.Locked)
                 {
                     throw new LoggedException("Can not write precal area");
                 }
@@ -236,7 +236,7 @@ namespace EvalkitSoftware.View
         }
 
         /// <summary>
-        /// A line is refused as a whole if any of its blocks is PRECAL, even when the changed bits
+        /// A line is refused as a whole if any of its blocks is Locked, even when the changed bits
         /// lie elsewhere. An address not present in the memory passes.
         /// </summary>
         private void CheckMemLine(uint Address)
@@ -247,7 +247,7 @@ namespace EvalkitSoftware.View
                 {
                     foreach (MemoryBlock block in MemLine.MemLine)
                     {
-                        if (block.BlockType == MemoryBlock.eBlockType.PRECAL)
+                        if (block.BlockType == MemoryBlock.eBlockType.Locked)
                         {
                             throw new LoggedException("Can not write precal area");
                         }
@@ -304,7 +304,7 @@ namespace EvalkitSoftware.View
             }
             catch (System.Exception Ex)
             {
-                // Refused writes such as PRECAL end here. Data is returned as far as it was
+                // Refused writes such as Locked ones end here. Data is returned as far as it was
                 // clamped, and the caller displays it.
                 MessageBox.Show(Ex.Message);
             }

@@ -11,7 +11,6 @@ using EvalkitSoftware.Events;
 using ProgrammerModule;
 using SensorModule;
 using System.Drawing;
-using ProgrammerModule.Definitions;
 using EvalkitSoftware.View.Dialogs;
 using EvalkitSoftware.View.DevicePanels;
 using MemoryModule;
@@ -133,7 +132,7 @@ namespace EvalkitSoftware.View
             	BeginInvoke(new dConnectToProgrammer(ConnectToProgrammer), new object[] {programmer});
             	return;
             }
-            mLog.Log("GUI Connected to Programmer", Logger.LogLevel.Info);
+            mLog.Log("GUI Connected to Programmer", Logger.LogLevel.INFORMATION);
             
             mProgrammer = programmer;
           
@@ -155,7 +154,7 @@ namespace EvalkitSoftware.View
                 // Save Name for Error Message;
                 string ErrorStr = "Connection lost to " + mProgrammer.ToString();
 
-                mLog.Log("GUI Disconnected to Programmer", Logger.LogLevel.Info);
+                mLog.Log("GUI Disconnected to Programmer", Logger.LogLevel.INFORMATION);
 
                 // Shutdown Worker Thread
                 try
@@ -170,7 +169,7 @@ namespace EvalkitSoftware.View
                 }
                 catch (Exception ex)
                 {
-                    mLog.Log("Disconnecting programmer, ignoring error: " + ex.Message, Logger.LogLevel.Info);
+                    mLog.Log("Disconnecting programmer, ignoring error: " + ex.Message, Logger.LogLevel.INFORMATION);
                 }
                 mProgrammer = null;
                 mDevice = null;
@@ -279,7 +278,7 @@ namespace EvalkitSoftware.View
                 Thread showWindow = new Thread(new ThreadStart(tRunProgressWindow));
                 showWindow.Start();
                 ConfigureProgrammer();
-                mLog.Log("Configuration finished", Logger.LogLevel.Info);
+                mLog.Log("Configuration finished", Logger.LogLevel.INFORMATION);
                 
             }
             catch (Exception ex)
@@ -295,7 +294,7 @@ namespace EvalkitSoftware.View
         }
         private void ConfigureProgrammer()
         {
-            mLog.Log("Configuring Firmware", Logger.LogLevel.Info);
+            mLog.Log("Configuring Firmware", Logger.LogLevel.INFORMATION);
             
             // Now configure the daughterboard    
             mProgrammer.ConfigureProgrammerForDevice(Path.GetFullPath(EvalkitSoftware.Properties.Settings.Default.DaughterBoardConfigPath));
@@ -380,7 +379,7 @@ namespace EvalkitSoftware.View
             // Stop and Terminate Thread, if running
             if (mRefreshThreadMainWindows != null)
             {
-                mLog.Log("Terminating RefreshThread of Mainwindows", Logger.LogLevel.Info);
+                mLog.Log("Terminating RefreshThread of Mainwindows", Logger.LogLevel.INFORMATION);
                 // Set Event Object, which will terminate Thread
                 mMainWindowsRefreshThreadStop.Set();
                 // Wait for Termination of Thread
@@ -569,7 +568,7 @@ namespace EvalkitSoftware.View
             }
             catch (Exception ex)
             {
-                mLog.Log("Starting Firmware failed: " + ex.Message, Logger.LogLevel.Error);
+                mLog.Log("Starting Firmware failed: " + ex.Message, Logger.LogLevel.ERROR);
                 DisplayCriticalError("Starting Firmware failed: " + ex.Message);
                 if (mProgrammer != null)
                 {
@@ -741,13 +740,13 @@ namespace EvalkitSoftware.View
                     FW_Commands.Firmware.flashFirmware flasher = new EvalkitSoftware.FW_Commands.Firmware.flashFirmware(ref mProgrammer, ref mLog);
                     flasher.updateFWVersion();
 
-                    mLog.Log("Finished with FW", Logger.LogLevel.Info);
-                    mLog.Log("Check ext eep presence", Logger.LogLevel.Info);
+                    mLog.Log("Finished with FW", Logger.LogLevel.INFORMATION);
+                    mLog.Log("Check ext eep presence", Logger.LogLevel.INFORMATION);
                     // Check stuff like ext eep
                     if (checkIfExtEEPROMIsPresent())
                     {
                         SensorModule.configClass.extEEPROMPresent = true;
-                        mLog.Log("EEPROM Detected", Logger.LogLevel.Info);
+                        mLog.Log("EEPROM Detected", Logger.LogLevel.INFORMATION);
                         eXTEEPROMToolStripMenuItem.Visible = true;
 
                         // The short name from the board EEPROM picks the sensor by position: index
@@ -796,7 +795,7 @@ namespace EvalkitSoftware.View
                 SensorModule.configClass.extEEPROMPresent = false;
 
                 
-                mLog.Log("EEPROM NOT Detected", Logger.LogLevel.Warn);
+                mLog.Log("EEPROM NOT Detected", Logger.LogLevel.WARNING);
                 eXTEEPROMToolStripMenuItem.Visible = false;
 
                 System.Windows.Forms.Cursor.Current = Cursors.Default;
@@ -1671,7 +1670,7 @@ namespace EvalkitSoftware.View
         private bool SupressedClosing = false;
         private System.Threading.Thread showWindow;
         public const uint cODAC_DataToSend = 6;
-        private const double cConv_ODAC = 0.10846;
+        public const double cConv_ODAC = 0.10846;
         public const double cSensitivityODAC = 111.06;
 
         private IContainer components;

@@ -42,7 +42,7 @@ namespace EvalkitSoftware.FW_Commands.Firmware
             DeviceFunction dF = new getFWVers(); ;
             mPrg.AccessFunction(ref dF);
             // The two response bytes are read most significant first, so 0x00 0x2E gives 46.
-            fwVers = ByteConversions.ToUint16FromArray(dF.DataIn.ToArray(), ByteConversions.eByteOrdering.MSB_LSB);
+            fwVers = ByteConversions.ToUint16FromArray(dF.DataIn.ToArray(), ByteConversions.eByteOrdering.BigEndian);
             configClass.fwVersion = fwVers[0].ToString();
         }
         /// <summary>
@@ -69,7 +69,7 @@ namespace EvalkitSoftware.FW_Commands.Firmware
             {
                 DeviceFunction dF = new getFWVers();
                 mPrg.AccessFunction(ref dF);
-                fwVers = ByteConversions.ToUint16FromArray(dF.DataIn.ToArray(), ByteConversions.eByteOrdering.MSB_LSB);
+                fwVers = ByteConversions.ToUint16FromArray(dF.DataIn.ToArray(), ByteConversions.eByteOrdering.BigEndian);
             }
             catch
             {
@@ -94,8 +94,8 @@ namespace EvalkitSoftware.FW_Commands.Firmware
         {
             if (getFwFromFile())
             {
-                mLog.Log("Firmware file found", Logger.LogLevel.ALL);
-                mLog.Log("Started sending data to MCU", Logger.LogLevel.ALL);
+                mLog.Log("Firmware file found", Logger.LogLevel.DEBUG);
+                mLog.Log("Started sending data to MCU", Logger.LogLevel.DEBUG);
                 DeviceFunction dF;
 
                 foreach (byte[] fw in fwData)
@@ -103,13 +103,13 @@ namespace EvalkitSoftware.FW_Commands.Firmware
                     flashFW(fw);
                 }
 
-                mLog.Log("All FW data sent to MCU", Logger.LogLevel.ALL);
+                mLog.Log("All FW data sent to MCU", Logger.LogLevel.DEBUG);
 
                 // After the last block, 0x12 switches the MCU back to its application.
                 dF = new sendFWCommand(0x12);
                 mPrg.AccessFunction(ref dF, false);             //reset to code
 
-                mLog.Log("Reset to code OK", Logger.LogLevel.ALL);
+                mLog.Log("Reset to code OK", Logger.LogLevel.DEBUG);
             }
             System.Threading.Thread.Sleep(1000);
         }
@@ -125,13 +125,13 @@ namespace EvalkitSoftware.FW_Commands.Firmware
                 dF = new sendFWCommand(0x12);
                 mPrg.AccessFunction(ref dF, false);             //reset to code
 
-                mLog.Log("Reset to code OK", Logger.LogLevel.ALL);
+                mLog.Log("Reset to code OK", Logger.LogLevel.DEBUG);
                 System.Threading.Thread.Sleep(500);
                 return true;
             }
             catch
             {
-                mLog.Log("Cannot reset to code -> assume already in code mode -> next check fw version", Logger.LogLevel.ALL);
+                mLog.Log("Cannot reset to code -> assume already in code mode -> next check fw version", Logger.LogLevel.DEBUG);
                 return false;
             }
         }
@@ -150,7 +150,7 @@ namespace EvalkitSoftware.FW_Commands.Firmware
             }
             catch
             {
-                mLog.Log("Unlock frame", Logger.LogLevel.ALL);
+                mLog.Log("Unlock frame", Logger.LogLevel.DEBUG);
             }
         }
 
@@ -168,12 +168,12 @@ namespace EvalkitSoftware.FW_Commands.Firmware
             {
                 dF = new getFWVers(); ;
                 mPrg.AccessFunction(ref dF);
-                _fwVersMCU = ByteConversions.ToUint16FromArray(dF.DataIn.ToArray(), ByteConversions.eByteOrdering.MSB_LSB);
-                mLog.Log("Get FW Version from MCU -> " + _fwVersMCU[0].ToString(), Logger.LogLevel.ALL);
+                _fwVersMCU = ByteConversions.ToUint16FromArray(dF.DataIn.ToArray(), ByteConversions.eByteOrdering.BigEndian);
+                mLog.Log("Get FW Version from MCU -> " + _fwVersMCU[0].ToString(), Logger.LogLevel.DEBUG);
             }
             catch
             {
-                mLog.Log("Cannot get FW Version", Logger.LogLevel.ALL);
+                mLog.Log("Cannot get FW Version", Logger.LogLevel.DEBUG);
                 throw new Exception("Cannot get FW Version");
             }
 
@@ -188,25 +188,25 @@ namespace EvalkitSoftware.FW_Commands.Firmware
                     mPrg.AccessFunction(ref dF);
                     System.Threading.Thread.Sleep(500);
 
-                    mLog.Log("Reset to Bootloader OK", Logger.LogLevel.ALL);
+                    mLog.Log("Reset to Bootloader OK", Logger.LogLevel.DEBUG);
                     // If no file is available, the MCU stays in the bootloader with nothing
                     // written.
                     if (getFwFromFile())
                     {
-                        mLog.Log("Firmware file found", Logger.LogLevel.ALL);
-                        mLog.Log("Started sending data to MCU", Logger.LogLevel.ALL);
+                        mLog.Log("Firmware file found", Logger.LogLevel.DEBUG);
+                        mLog.Log("Started sending data to MCU", Logger.LogLevel.DEBUG);
 
                         foreach (byte[] fw in fwData)
                         {
                             flashFW(fw);
                         }
 
-                        mLog.Log("All FW data sent to MCU", Logger.LogLevel.ALL);
+                        mLog.Log("All FW data sent to MCU", Logger.LogLevel.DEBUG);
 
                         dF = new sendFWCommand(0x12);
                         mPrg.AccessFunction(ref dF, false);             //reset to code
 
-                        mLog.Log("Reset to code OK", Logger.LogLevel.ALL);
+                        mLog.Log("Reset to code OK", Logger.LogLevel.DEBUG);
                     }
                 }
             }

@@ -936,7 +936,7 @@ namespace EvalkitSoftware.View.DevicePanels
                 catch
                 {
                     Singleton<Logger>.Instance.Log("Error when pressing stop",
-                           HelperLibrary.Logger.LogLevel.INFO);
+                           HelperLibrary.Logger.LogLevel.INFORMATION);
                 }
             }
             else if (this.readoutMode == (byte)OperationMode.Triggered)
@@ -994,7 +994,7 @@ namespace EvalkitSoftware.View.DevicePanels
                 mRefreshThreadMainPanel = null;
 
                 Singleton<Logger>.Instance.Log("Terminating RefreshThread of MainPanel",
-                           HelperLibrary.Logger.LogLevel.INFO);
+                           HelperLibrary.Logger.LogLevel.INFORMATION);
 
             }
         }

@@ -486,7 +486,7 @@ namespace EvalkitSoftware.View.Dialogs
                     System.Threading.Thread.Sleep(50);
                     recreateAllStrings();
                     btnBurn.Enabled = true;
-                    Singleton<Logger>.Instance.Log("Finished", Logger.LogLevel.Info);
+                    Singleton<Logger>.Instance.Log("Finished", Logger.LogLevel.INFORMATION);
                 }
                 else
                 {

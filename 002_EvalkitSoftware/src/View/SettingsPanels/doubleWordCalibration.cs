@@ -157,7 +157,7 @@ namespace EvalkitSoftware.View.SettingsPanels
             catch
             {
                 // 10 is not 1, so after a failed read no target sensitivity is doubled.
-                Singleton<Logger>.Instance.Log("Error at reading eeprom. Default values of 10", Logger.LogLevel.Important);
+                Singleton<Logger>.Instance.Log("Error at reading eeprom. Default values of 10", Logger.LogLevel.WARNING);
                 configClass.outputModeEEPS1 = 10;
                 configClass.outputModeEEPS2 = 10;
                 configClass.outputModeEEPS3 = 10;
@@ -302,7 +302,7 @@ namespace EvalkitSoftware.View.SettingsPanels
             tr.stopReadout();
             tr.Close();
             tr = null;
-            Singleton<Logger>.Instance.Log("temperature after readout: " + tempNow,Logger.LogLevel.Debug);
+            Singleton<Logger>.Instance.Log("temperature after readout: " + tempNow,Logger.LogLevel.DEBUG);
             // This runs after every offset press, including the first manual step. It can disable
             // burning even when the range check above enabled it.
             if (Math.Abs(tempNow - initialTemperature) > 10)
@@ -310,7 +310,7 @@ namespace EvalkitSoftware.View.SettingsPanels
                 MessageBox.Show("Temperature difference bigger than 10 degrees!\n EEPROM not updated!", "Error", MessageBoxButtons.OK,MessageBoxIcon.Error);
                 btnBurn.Enabled = false;
             }
-            Singleton<Logger>.Instance.Log("Temperature difference from start to finish: " + Math.Abs(tempNow - initialTemperature), Logger.LogLevel.Debug);
+            Singleton<Logger>.Instance.Log("Temperature difference from start to finish: " + Math.Abs(tempNow - initialTemperature), Logger.LogLevel.DEBUG);
         }
 
         private void readInitialValues()
@@ -327,21 +327,21 @@ namespace EvalkitSoftware.View.SettingsPanels
             initial_g_tc_tl = pbf.getG_TC_TL(selectedSensor);
             initial_g_tc_tq = pbf.getG_TC_TQ(selectedSensor);
             initial_g_tc_tt = pbf.getG_TC_TT(selectedSensor);
-            Singleton<Logger>.Instance.Log("initial_g_base: " +  initial_g_base.ToString(),Logger.LogLevel.Debug);
-            Singleton<Logger>.Instance.Log("initial_g_tc_tl: " +  initial_g_tc_tl.ToString(), Logger.LogLevel.Debug);
-            Singleton<Logger>.Instance.Log("initial_g_tc_tq: " +  initial_g_tc_tq.ToString(), Logger.LogLevel.Debug);
-            Singleton<Logger>.Instance.Log("initial_g_tc_tt: " + initial_g_tc_tt.ToString(), Logger.LogLevel.Debug);
+            Singleton<Logger>.Instance.Log("initial_g_base: " +  initial_g_base.ToString(),Logger.LogLevel.DEBUG);
+            Singleton<Logger>.Instance.Log("initial_g_tc_tl: " +  initial_g_tc_tl.ToString(), Logger.LogLevel.DEBUG);
+            Singleton<Logger>.Instance.Log("initial_g_tc_tq: " +  initial_g_tc_tq.ToString(), Logger.LogLevel.DEBUG);
+            Singleton<Logger>.Instance.Log("initial_g_tc_tt: " + initial_g_tc_tt.ToString(), Logger.LogLevel.DEBUG);
             // Stored coefficients are fixed-point values, and calculateTemperatureCompensation
             // multiplies them back by the same powers of two.
             initial_g_tc_tl = initial_g_tc_tl / (Math.Pow(2, 11));
             initial_g_tc_tq = initial_g_tc_tq / (Math.Pow(2, 22));
             initial_g_tc_tt = initial_g_tc_tt / (Math.Pow(2, 35));
-            Singleton<Logger>.Instance.Log("after dividing to 2s power: " +  initial_g_base.ToString(), Logger.LogLevel.Debug);
-            Singleton<Logger>.Instance.Log("initial_g_base: " +  initial_g_base.ToString(), Logger.LogLevel.Debug);
-            Singleton<Logger>.Instance.Log("initial_g_tc_tl: " +  initial_g_tc_tl.ToString(), Logger.LogLevel.Debug);
-            Singleton<Logger>.Instance.Log("initial_g_tc_tq: " +  initial_g_tc_tq.ToString(), Logger.LogLevel.Debug);
-            Singleton<Logger>.Instance.Log("initial_g_tc_tt: " + initial_g_tc_tt.ToString(), Logger.LogLevel.Debug);
-            Singleton<Logger>.Instance.Log("old offset cw: " + oldOffsetCodeWord.ToString(), Logger.LogLevel.Debug);
+            Singleton<Logger>.Instance.Log("after dividing to 2s power: " +  initial_g_base.ToString(), Logger.LogLevel.DEBUG);
+            Singleton<Logger>.Instance.Log("initial_g_base: " +  initial_g_base.ToString(), Logger.LogLevel.DEBUG);
+            Singleton<Logger>.Instance.Log("initial_g_tc_tl: " +  initial_g_tc_tl.ToString(), Logger.LogLevel.DEBUG);
+            Singleton<Logger>.Instance.Log("initial_g_tc_tq: " +  initial_g_tc_tq.ToString(), Logger.LogLevel.DEBUG);
+            Singleton<Logger>.Instance.Log("initial_g_tc_tt: " + initial_g_tc_tt.ToString(), Logger.LogLevel.DEBUG);
+            Singleton<Logger>.Instance.Log("old offset cw: " + oldOffsetCodeWord.ToString(), Logger.LogLevel.DEBUG);
         }
 
 
@@ -356,38 +356,38 @@ namespace EvalkitSoftware.View.SettingsPanels
             double t4 = Math.Round(initial_g_base + (initial_g_tc_tl) * (t1) + (initial_g_tc_tq) * Math.Pow(t1, 2) + (initial_g_tc_tt) * Math.Pow(t1, 3));
             double t5 = Math.Round(initial_g_base + (initial_g_tc_tl) * (368) + (initial_g_tc_tq) * Math.Pow(368, 2) + (initial_g_tc_tt) * Math.Pow(368, 3));
             
-            Singleton<Logger>.Instance.Log("old_gain_cw_t1: " + t2.ToString(),Logger.LogLevel.Debug);
-            Singleton<Logger>.Instance.Log("old_gain_cw_t2: " + t3.ToString(),Logger.LogLevel.Debug);
-            Singleton<Logger>.Instance.Log("old_gain_cw_t3: " + t4.ToString(),Logger.LogLevel.Debug);
-            Singleton<Logger>.Instance.Log("old_gain_cw_t4: " + t5.ToString(), Logger.LogLevel.Debug);
+            Singleton<Logger>.Instance.Log("old_gain_cw_t1: " + t2.ToString(),Logger.LogLevel.DEBUG);
+            Singleton<Logger>.Instance.Log("old_gain_cw_t2: " + t3.ToString(),Logger.LogLevel.DEBUG);
+            Singleton<Logger>.Instance.Log("old_gain_cw_t3: " + t4.ToString(),Logger.LogLevel.DEBUG);
+            Singleton<Logger>.Instance.Log("old_gain_cw_t4: " + t5.ToString(), Logger.LogLevel.DEBUG);
 
             // Room-temperature gain with the code word moved by deltaBase. deltaBase must already
             // have been set by calculateTargetGainCodeWord.
             double newGainRT = ((15 * Math.Pow(2, 13)) / ((t4 + deltaBase + 0x200) * 300));
-            Singleton<Logger>.Instance.Log("new_gainRT: " + newGainRT.ToString(), Logger.LogLevel.Debug);
+            Singleton<Logger>.Instance.Log("new_gainRT: " + newGainRT.ToString(), Logger.LogLevel.DEBUG);
 
 
             double oldGainT1 = (15 * Math.Pow(2, 13)) / ((t2 + 0x200) * 300);
             double oldGainT2 = (15 * Math.Pow(2, 13)) / ((t3 + 0x200) * 300);
             double oldGainT3 = (15 * Math.Pow(2, 13)) / ((t4 + 0x200) * 300);
             double oldGainT4 = (15 * Math.Pow(2, 13)) / ((t5 + 0x200) * 300);
-            Singleton<Logger>.Instance.Log("old_gain_t1: " + oldGainT1.ToString(),Logger.LogLevel.Debug);
-            Singleton<Logger>.Instance.Log("old_gain_t2: " + oldGainT2.ToString(),Logger.LogLevel.Debug);
-            Singleton<Logger>.Instance.Log("old_gain_t3: " + oldGainT3.ToString(),Logger.LogLevel.Debug);
-            Singleton<Logger>.Instance.Log("old_gain_t4: " + oldGainT4.ToString(), Logger.LogLevel.Debug);
+            Singleton<Logger>.Instance.Log("old_gain_t1: " + oldGainT1.ToString(),Logger.LogLevel.DEBUG);
+            Singleton<Logger>.Instance.Log("old_gain_t2: " + oldGainT2.ToString(),Logger.LogLevel.DEBUG);
+            Singleton<Logger>.Instance.Log("old_gain_t3: " + oldGainT3.ToString(),Logger.LogLevel.DEBUG);
+            Singleton<Logger>.Instance.Log("old_gain_t4: " + oldGainT4.ToString(), Logger.LogLevel.DEBUG);
 
             // Every temperature point is scaled by the same factor as room temperature, so the
             // gain keeps its relative shape over temperature.
             double correction_factor = newGainRT / oldGainT3;
-            Singleton<Logger>.Instance.Log("correction_factor: " + correction_factor.ToString(),Logger.LogLevel.Debug);
+            Singleton<Logger>.Instance.Log("correction_factor: " + correction_factor.ToString(),Logger.LogLevel.DEBUG);
             double newGainT1 = oldGainT1 * correction_factor;
             double newGainT2 = oldGainT2 * correction_factor;
             double newGainT3 = oldGainT3 * correction_factor;
             double newGainT4 = oldGainT4 * correction_factor;
-            Singleton<Logger>.Instance.Log("new_gain_t1: " + newGainT1.ToString(),Logger.LogLevel.Debug);
-            Singleton<Logger>.Instance.Log("new_gain_t2: " + newGainT2.ToString(),Logger.LogLevel.Debug);
-            Singleton<Logger>.Instance.Log("new_gain_t3: " + newGainT3.ToString(),Logger.LogLevel.Debug);
-            Singleton<Logger>.Instance.Log("new_gain_t4: " + newGainT4.ToString(), Logger.LogLevel.Debug);
+            Singleton<Logger>.Instance.Log("new_gain_t1: " + newGainT1.ToString(),Logger.LogLevel.DEBUG);
+            Singleton<Logger>.Instance.Log("new_gain_t2: " + newGainT2.ToString(),Logger.LogLevel.DEBUG);
+            Singleton<Logger>.Instance.Log("new_gain_t3: " + newGainT3.ToString(),Logger.LogLevel.DEBUG);
+            Singleton<Logger>.Instance.Log("new_gain_t4: " + newGainT4.ToString(), Logger.LogLevel.DEBUG);
             // This is the inverse of the gain formula above and turns each gain back into a code
             // word.
             double newGainCodeWord_t1 = ((15 * Math.Pow(2, 13) / (300 * newGainT1)) - 0x200);
@@ -395,10 +395,10 @@ namespace EvalkitSoftware.View.SettingsPanels
             double newGainCodeWord_t3 = ((15 * Math.Pow(2, 13) / (300 * newGainT3)) - 0x200);
             double newGainCodeWord_t4 = ((15 * Math.Pow(2, 13) / (300 * newGainT4)) - 0x200);
 
-            Singleton<Logger>.Instance.Log("target_gain_cw_t1: " + newGainCodeWord_t1.ToString(),Logger.LogLevel.Debug);
-            Singleton<Logger>.Instance.Log("target_gain_cw_t2: " + newGainCodeWord_t2.ToString(),Logger.LogLevel.Debug);
-            Singleton<Logger>.Instance.Log("target_gain_cw_t3: " + newGainCodeWord_t3.ToString(),Logger.LogLevel.Debug);
-            Singleton<Logger>.Instance.Log("target_gain_cw_t4: " + newGainCodeWord_t4.ToString(), Logger.LogLevel.Debug);
+            Singleton<Logger>.Instance.Log("target_gain_cw_t1: " + newGainCodeWord_t1.ToString(),Logger.LogLevel.DEBUG);
+            Singleton<Logger>.Instance.Log("target_gain_cw_t2: " + newGainCodeWord_t2.ToString(),Logger.LogLevel.DEBUG);
+            Singleton<Logger>.Instance.Log("target_gain_cw_t3: " + newGainCodeWord_t3.ToString(),Logger.LogLevel.DEBUG);
+            Singleton<Logger>.Instance.Log("target_gain_cw_t4: " + newGainCodeWord_t4.ToString(), Logger.LogLevel.DEBUG);
 
             double[] newTemperatureCoeficients = { newGainCodeWord_t1, newGainCodeWord_t2, newGainCodeWord_t3, newGainCodeWord_t4 };
             calculateTemperatureDrift ctd = new calculateTemperatureDrift();
@@ -410,10 +410,10 @@ namespace EvalkitSoftware.View.SettingsPanels
             new_g_tc_tl = (short)(Math.Round(Math.Pow(2, 11) * newTemperatureCoeficients[1]));
             new_g_tc_tq = (short)(Math.Round(Math.Pow(2, 22) * newTemperatureCoeficients[2]));
             new_g_tc_tt = (short)(Math.Round(Math.Pow(2, 35) * newTemperatureCoeficients[3]));
-            Singleton<Logger>.Instance.Log("new gbase:" + newGBase.ToString(), Logger.LogLevel.Debug);
-            Singleton<Logger>.Instance.Log("new_g_tc_tl:" + new_g_tc_tl.ToString(), Logger.LogLevel.Debug);
-            Singleton<Logger>.Instance.Log("new_g_tc_tq:" + new_g_tc_tq.ToString(), Logger.LogLevel.Debug);
-            Singleton<Logger>.Instance.Log("new_g_tc_tt:" + new_g_tc_tt.ToString(), Logger.LogLevel.Debug);
+            Singleton<Logger>.Instance.Log("new gbase:" + newGBase.ToString(), Logger.LogLevel.DEBUG);
+            Singleton<Logger>.Instance.Log("new_g_tc_tl:" + new_g_tc_tl.ToString(), Logger.LogLevel.DEBUG);
+            Singleton<Logger>.Instance.Log("new_g_tc_tq:" + new_g_tc_tq.ToString(), Logger.LogLevel.DEBUG);
+            Singleton<Logger>.Instance.Log("new_g_tc_tt:" + new_g_tc_tt.ToString(), Logger.LogLevel.DEBUG);
             
         }
 
@@ -516,9 +516,9 @@ namespace EvalkitSoftware.View.SettingsPanels
             targetGainCodeWord = 210 + inportantFormula * 360;
             deltaBase = targetGainCodeWord - oldGainCodeWord;
             deltaBase = Math.Round(deltaBase, 3);
-            Singleton<Logger>.Instance.Log("target gain code word: " + targetGainCodeWord.ToString(),Logger.LogLevel.Debug);
-            Singleton<Logger>.Instance.Log("old gain code word: " + oldGainCodeWord.ToString(), Logger.LogLevel.Debug);
-            Singleton<Logger>.Instance.Log("deltaBase: " + deltaBase.ToString(), Logger.LogLevel.Debug);
+            Singleton<Logger>.Instance.Log("target gain code word: " + targetGainCodeWord.ToString(),Logger.LogLevel.DEBUG);
+            Singleton<Logger>.Instance.Log("old gain code word: " + oldGainCodeWord.ToString(), Logger.LogLevel.DEBUG);
+            Singleton<Logger>.Instance.Log("deltaBase: " + deltaBase.ToString(), Logger.LogLevel.DEBUG);
         }
 
        
@@ -624,7 +624,7 @@ namespace EvalkitSoftware.View.SettingsPanels
             tr.stopReadout();
             tr.Close();
             tr = null;
-            Singleton<Logger>.Instance.Log("initial temperature: " + initialTemperature.ToString(), Logger.LogLevel.Debug);
+            Singleton<Logger>.Instance.Log("initial temperature: " + initialTemperature.ToString(), Logger.LogLevel.DEBUG);
             btnVoutHandler();
         }
 
@@ -737,7 +737,7 @@ namespace EvalkitSoftware.View.SettingsPanels
 
         private void tbTargetTransfer_Leave(object sender, EventArgs e)
         {
-            Singleton<Logger>.Instance.Log("number:" + convertTextToFloat(tbTargetTransfer),Logger.LogLevel.Debug);
+            Singleton<Logger>.Instance.Log("number:" + convertTextToFloat(tbTargetTransfer),Logger.LogLevel.DEBUG);
         }
 
         private ushort convertNumber(short convertedNumber, ushort mask)

@@ -1,0 +1,133 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using EvalkitSoftware.View.Dialogs;
+using FTDIDeviceModule;
+using HelperLibrary;
+using MemoryModule;
+using ProgrammerModule;
+using SensorModule;
+using Xunit;
+
+namespace EvalkitTests
+{
+    /// <summary>
+    /// The sensor memory views driven without showing them, on the simulated board: a
+    /// TLE4972 (A34) connected as MainWindow connects it.
+    /// </summary>
+    public class MemoryJobsTests : IDisposable
+    {
+        private currentSensorProgrammer mPrg;
+        private currentSensor mSensor;
+
+        public MemoryJobsTests()
+        {
+            Environment.SetEnvironmentVariable("EVALKIT_SIMBOARD", null);
+            Logger log = Singleton<Logger>.Instance;
+            configClass.mLog = log;
+            TLE4972.MemConfigSearchPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DaughterBoard") + Path.DirectorySeparatorChar;
+
+            List<FTDIDevice> devices = new List<FTDIDevice>();
+            List<string> open = new List<string>();
+            FTDIDeviceManager.Instance.SearchForFTDIDevices(ref devices, ref open, "0403");
+            FTDIDevice spd = devices.Single();
+            spd.ReadTimeout = 2000;
+            spd.WriteTimeout = 2000;
+            CurrentConfig config = new CurrentConfig();
+            config.SetToDefaultValues();
+            mPrg = new currentSensorProgrammer(ref spd, config);
+            mPrg.OpenConnection();
+            Programmer prg = mPrg;
+            mSensor = new TLE4972(ref prg, ref log);
+            Assert.True(mSensor.init());
+            ((TLE4972)mSensor).initMemory();
+        }
+
+        public void Dispose()
+        {
+            mPrg.CloseConnection();
+        }
+
+        private void Burn(byte sensor, params object[] nameValues)
+        {
+            Memory mem = mSensor.readEEPROM(sensor);
+            for (int i = 0; i < nameValues.Length; i += 2)
+                mem.FindBlock((string)nameValues[i]).Value = (int)nameValues[i + 1];
+            Assert.True(mSensor.burnEEPROM(sensor, mem));
+        }
+
+        [Fact]
+        public void HeadlessBasicConfigurationReadsEachOutputMode()
+        {
+            Burn(0, "OUT_MODE", 1);
+            Burn(1, "OUT_MODE", 3);
+            Burn(2, "OUT_MODE", 2);
+
+            new simplifiedEEPROM(ref mSensor, true).Dispose();
+
+            Assert.Equal((uint)configClass.outputModeEEPEnum.fullyDifferential, configClass.outputModeEEPS1);
+            Assert.Equal((uint)configClass.outputModeEEPEnum.singleEnded, configClass.outputModeEEPS2);
+            Assert.Equal((uint)configClass.outputModeEEPEnum.semidifUnid, configClass.outputModeEEPS3);
+        }
+
+        [Fact]
+        public void CalibrationParametersJoinSplitAndSignedBlocks()
+        {
+            // g_base 1234 = 1, 6, 18 in the 1+5+5 split; negative values as two's complement.
+            Burn(1, "G_BASE_10", 1, "G_BASE_9_5", 6, "G_BASE_4_0", 18, "O_BASE", 0xFB, "G_TC_TL", 0x7FF, "G_TC_TQ", 300, "G_TC_TT", 0x400);
+            mSensor.setRegister(1, 0x20, 0x23A);
+            mSensor.setRegister(1, 0x21, 0xA8);
+
+            programByFeature pbf = new programByFeature(ref mSensor);
+            Assert.Equal(1234, pbf.getG_base(1));
+            Assert.Equal(-5, pbf.getOBase(1));
+            Assert.Equal(-1, pbf.getG_TC_TL(1));
+            Assert.Equal(300, pbf.getG_TC_TQ(1));
+            Assert.Equal(-1024, pbf.getG_TC_TT(1));
+            Assert.Equal(0x23A, pbf.getGain(1));
+            // Sign and magnitude, read from the sensor of the getter before.
+            Assert.Equal(-40, pbf.getOffsetCodeWord());
+            pbf.Dispose();
+        }
+
+        [Fact]
+        public void PcbEepromPresetBurnsAndReadsBack()
+        {
+            configClass.extEEPROMPresent = true;
+            extEEPROM dialog = new extEEPROM(ref mPrg.AsProgrammer());
+            typeof(extEEPROM).GetMethod("btnTLE4972Std_Click", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(dialog, new object[] { null, EventArgs.Empty });
+            dialog.setSensitivitySensor(1, 2.5f);
+            dialog.burnExtEEPROM();
+            dialog.Dispose();
+
+            configClass.mvPerAmpSensor1 = 0;
+            Programmer prg = mPrg;
+            extEEPROM reread = new extEEPROM(ref prg);
+            Assert.Equal("TLE4972", reread.getSensorShortName());
+            Assert.Equal(1.333f, configClass.mvPerAmpSensor1);
+            Assert.Equal(2.5f, configClass.mvPerAmpSensor2);
+            Assert.Equal(1.333, configClass.s11);
+            Assert.Equal(0, configClass.outputMap);
+            reread.Dispose();
+        }
+
+        [Fact]
+        public void EepromMapRefusesLockedBlocksAndClampsOthers()
+        {
+            Type mapType = typeof(extEEPROM).Assembly.GetType("EvalkitSoftware.View.EEPMap");
+            object map = Activator.CreateInstance(mapType, new object[] { mSensor });
+            MethodInfo setBlock = mapType.GetMethod("SetBlock", BindingFlags.NonPublic | BindingFlags.Instance);
+
+            object[] args = { 7u, "OUT_MODE" };
+            setBlock.Invoke(map, args);
+            Assert.Equal(3u, args[0]);
+
+            TargetInvocationException refused = Assert.Throws<TargetInvocationException>(() => setBlock.Invoke(map, new object[] { 1u, "G_TC_TL" }));
+            Assert.IsType<LoggedException>(refused.InnerException);
+            ((IDisposable)map).Dispose();
+        }
+    }
+}
