@@ -122,18 +122,20 @@ namespace EvalkitSoftware
 
         private Thread StartMainWindow()
         {
-            // Create MainWindow
-            MainWindow window = new MainWindow(mMemRec);
-            // Added before its thread starts so RefreshProgrammerList reaches it right away.
+            // Create MainWindow on its own thread: under Mono the menus of a window work only on
+            // the thread that created it.
+            MainWindow window = null;
+            AutoResetEvent created = new AutoResetEvent(false);
+            Thread myThread = new Thread(() => { window = new MainWindow(mMemRec); created.Set(); RunMainWindow(window); });
+            // Windows Forms windows and dialogs need a single-threaded apartment.
+            myThread.SetApartmentState(ApartmentState.STA);
+            myThread.Start();
+            created.WaitOne();
+            // Added right away so RefreshProgrammerList reaches it.
             mMainWindows.Add(window);
 
             // Register Event
             window.GuiProgrammerChangedEventHandler += GuiProgrammerChangedEventHandler;
-
-            Thread myThread = new Thread(() => RunMainWindow(window));
-            // Windows Forms windows and dialogs need a single-threaded apartment.
-            myThread.SetApartmentState(ApartmentState.STA);
-            myThread.Start();
             return myThread;
         }
         private void ConnectGuiToProgrammer(MainWindow sender, string PrgCon)

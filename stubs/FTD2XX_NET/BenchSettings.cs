@@ -10,7 +10,8 @@
 //   exteeprom         external EEPROM fitted, 1 or 0                       (1)
 //   exteeprom_sensor  sensor short name in its first content               (TLE4972)
 //   exteeprom_file    binary file (up to 256 bytes) as its first content   (none: a board image)
-// The first content of the memories is taken at the first Open of the process only.
+// Re-read at each Open and each readout start; the first content of the memories is taken at
+// the first Open of the process only.
 using System;
 using System.Collections.Generic;
 using System.Globalization;

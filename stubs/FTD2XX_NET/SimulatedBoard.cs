@@ -1,13 +1,11 @@
 // Stand-in for the evaluation board behind the USB-serial chip: the programmer MCU's firmware
 // (application and bootloader), its three current sensors, the external EEPROM and the MCU's
 // calibration flash sector. It answers the byte protocol the program speaks from its own state.
-// Bench values (currents, temperature, ...) come from BenchSettings, re-read at each Open; the
-// memories keep their content for the lifetime of the process.
+// Bench values (currents, temperature, ...) come from BenchSettings, re-read at each Open and
+// each start of a readout; the memories keep their content for the lifetime of the process.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
-using System.Globalization;
-using System.Text;
 using System.Threading;
 
 namespace FTD2XX_NET
@@ -240,6 +238,7 @@ namespace FTD2XX_NET
                     Reply(cmd);
                     break;
                 case 0x14:
+                    mBench = BenchSettings.Load();      // a running program sees changed currents
                     Reply(cmd);
                     if (mReadoutType == 1)
                         TriggeredCapture();

@@ -96,7 +96,8 @@ namespace EvalkitTests
         public void PcbEepromPresetBurnsAndReadsBack()
         {
             configClass.extEEPROMPresent = true;
-            extEEPROM dialog = new extEEPROM(ref mPrg.AsProgrammer());
+            Programmer prg = mPrg;
+            extEEPROM dialog = new extEEPROM(ref prg);
             typeof(extEEPROM).GetMethod("btnTLE4972Std_Click", BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(dialog, new object[] { null, EventArgs.Empty });
             dialog.setSensitivitySensor(1, 2.5f);
@@ -104,7 +105,6 @@ namespace EvalkitTests
             dialog.Dispose();
 
             configClass.mvPerAmpSensor1 = 0;
-            Programmer prg = mPrg;
             extEEPROM reread = new extEEPROM(ref prg);
             Assert.Equal("TLE4972", reread.getSensorShortName());
             Assert.Equal(1.333f, configClass.mvPerAmpSensor1);
@@ -118,7 +118,7 @@ namespace EvalkitTests
         public void EepromMapRefusesLockedBlocksAndClampsOthers()
         {
             Type mapType = typeof(extEEPROM).Assembly.GetType("EvalkitSoftware.View.EEPMap");
-            object map = Activator.CreateInstance(mapType, new object[] { mSensor });
+            object map = mapType.GetConstructor(new[] { typeof(currentSensor).MakeByRefType() }).Invoke(new object[] { mSensor });
             MethodInfo setBlock = mapType.GetMethod("SetBlock", BindingFlags.NonPublic | BindingFlags.Instance);
 
             object[] args = { 7u, "OUT_MODE" };

@@ -416,6 +416,7 @@ namespace EvalkitSoftware.View
                 // Re-running the selection handler refreshes both boxes from memory. It also
                 // restores the shown value when parsing failed.
                 tvEEPROM_AfterSelect(sender, new TreeViewEventArgs(tvEEPROM.SelectedNode));                
+                tbHex.Modified = false;
             }
         }
 
@@ -443,6 +444,7 @@ namespace EvalkitSoftware.View
                     tbDec.Text = Data.ToString();
                 }
                 tvEEPROM_AfterSelect(sender, new TreeViewEventArgs(tvEEPROM.SelectedNode));
+                tbDec.Modified = false;
             }
         }
 

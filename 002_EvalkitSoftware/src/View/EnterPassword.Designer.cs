@@ -58,7 +58,7 @@ namespace EvalkitSoftware.View
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "EnterPassword";
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Enter Password";
             this.ResumeLayout(false);
             this.PerformLayout();

@@ -1151,7 +1151,7 @@ namespace EvalkitSoftware.View.DevicePanels
             {
                 baseSettings = new basicSettings(ref mDevice);
                 baseSettings.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-                tlpInsertPanel.Controls.Add(baseSettings, 1, 0);
+                tlpInsertPanel.Controls.Add(baseSettings, 0, 1);
                 tlpInsertPanel.PerformLayout();
             }
             // The settings and calibration panels leave readoutMode at Continous; the caller
@@ -1170,7 +1170,7 @@ namespace EvalkitSoftware.View.DevicePanels
             {
                 calibPanelDW = new doubleWordCalibration(ref mDevice);
                 calibPanelDW.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-                tlpInsertPanel.Controls.Add(calibPanelDW, 1, 0);
+                tlpInsertPanel.Controls.Add(calibPanelDW, 0, 1);
                 tlpInsertPanel.PerformLayout();
             }
             readoutMode = (byte)OperationMode.Continous;
@@ -1187,7 +1187,7 @@ namespace EvalkitSoftware.View.DevicePanels
             {
                 calibPanel = new calibrationPanel(ref mDevice);
                 calibPanel.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-                tlpInsertPanel.Controls.Add(calibPanel, 1, 0);
+                tlpInsertPanel.Controls.Add(calibPanel, 0, 1);
                 tlpInsertPanel.PerformLayout();
             }
             readoutMode = (byte)OperationMode.Continous;
@@ -1204,7 +1204,7 @@ namespace EvalkitSoftware.View.DevicePanels
             {
                 contPanel = new continousPanel();
                 contPanel.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-                tlpInsertPanel.Controls.Add(contPanel, 1, 0);
+                tlpInsertPanel.Controls.Add(contPanel, 0, 1);
                 tlpInsertPanel.PerformLayout();
                 configChartForCont();
             }
@@ -1222,7 +1222,7 @@ namespace EvalkitSoftware.View.DevicePanels
             {
                 oscPanel = new osciloscopePanel(ref cSensor1, ref cSensor2, ref cSensor3);
                 oscPanel.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-                tlpInsertPanel.Controls.Add(oscPanel, 1, 0);
+                tlpInsertPanel.Controls.Add(oscPanel, 0, 1);
                 tlpInsertPanel.PerformLayout();
             }
             readoutMode = (byte)OperationMode.Triggered;

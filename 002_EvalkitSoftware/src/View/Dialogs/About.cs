@@ -12,7 +12,7 @@ namespace EvalkitSoftware.View.Dialogs
         {
             InitializeComponent();
             Icon = Properties.Resources.cs_icon;
-            lProgram.Text = Application.ProductName + " " + Application.ProductVersion;
+            lProgram.Text = Application.ProductName;
             lFwVersion.Text = "Firmware version: " + (configClass.fwVersion ?? "-");
         }
     }

@@ -45,7 +45,7 @@ namespace EvalkitSoftware.View.Dialogs
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "LoadingForm";
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Loading";
             this.ResumeLayout(false);
             this.PerformLayout();

@@ -48,7 +48,7 @@ namespace EvalkitSoftware.View.Dialogs
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "ProgramFtdiChipPgsisi";
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Program FTDI Chip";
             this.ResumeLayout(false);
             this.PerformLayout();

@@ -105,7 +105,7 @@ namespace EvalkitSoftware.View.Dialogs
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "SensitivitySettings";
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Sensitivity Settings";
             ((System.ComponentModel.ISupportInitialize)(this.nudS1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.nudS2)).EndInit();

@@ -33,7 +33,7 @@ namespace EvalkitSoftware.View.Dialogs
             this.tableLayoutPanel1.RowCount = 2;
             this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 32F));
-            this.tableLayoutPanel1.Size = new System.Drawing.Size(420, 400);
+            this.tableLayoutPanel1.Size = new System.Drawing.Size(420, 320);
             this.tableLayoutPanel1.TabIndex = 0;
             // 
             // lbHelp
@@ -42,13 +42,13 @@ namespace EvalkitSoftware.View.Dialogs
             this.lbHelp.Location = new System.Drawing.Point(3, 0);
             this.lbHelp.Name = "lbHelp";
             this.lbHelp.Padding = new System.Windows.Forms.Padding(6);
-            this.lbHelp.Size = new System.Drawing.Size(414, 368);
+            this.lbHelp.Size = new System.Drawing.Size(414, 288);
             this.lbHelp.TabIndex = 0;
             // 
             // btnClose
             // 
             this.btnClose.Anchor = System.Windows.Forms.AnchorStyles.Right;
-            this.btnClose.Location = new System.Drawing.Point(342, 372);
+            this.btnClose.Location = new System.Drawing.Point(342, 292);
             this.btnClose.Name = "btnClose";
             this.btnClose.Size = new System.Drawing.Size(75, 23);
             this.btnClose.TabIndex = 1;
@@ -61,7 +61,7 @@ namespace EvalkitSoftware.View.Dialogs
             this.AcceptButton = this.btnClose;
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(420, 400);
+            this.ClientSize = new System.Drawing.Size(420, 320);
             this.Controls.Add(this.tableLayoutPanel1);
             this.MaximizeBox = false;
             this.MinimizeBox = false;

@@ -79,7 +79,7 @@ namespace EvalkitSoftware.View.Dialogs
                 return;
             }
             Cursor = Cursors.Default;
-            tbResult.Text = "Offsets [LSB]" + Environment.NewLine
+            tbResult.Text = "Offsets in use [LSB]" + Environment.NewLine
                 + "Aout 1: " + configClass.calibAoutS1.ToString("0.000") + "   Vref 1: " + configClass.calibVrefS1.ToString("0.000") + Environment.NewLine
                 + "Aout 2: " + configClass.calibAoutS2.ToString("0.000") + "   Vref 2: " + configClass.calibVrefS2.ToString("0.000") + Environment.NewLine
                 + "Aout 3: " + configClass.calibAoutS3.ToString("0.000") + "   Vref 3: " + configClass.calibVrefS3.ToString("0.000");

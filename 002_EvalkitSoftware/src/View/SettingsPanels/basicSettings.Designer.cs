@@ -66,8 +66,8 @@ namespace EvalkitSoftware.View.SettingsPanels
             // tableLayoutPanel1
             // 
             this.tableLayoutPanel1.ColumnCount = 2;
-            this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 45F));
-            this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 55F));
+            this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 42F));
+            this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 58F));
             this.tableLayoutPanel1.Controls.Add(this.label9, 0, 0);
             this.tableLayoutPanel1.Controls.Add(this.cbSensorSelect, 1, 0);
             this.tableLayoutPanel1.Controls.Add(this.lbOutputMode, 0, 1);
@@ -148,9 +148,9 @@ namespace EvalkitSoftware.View.SettingsPanels
             this.cbOutputMode.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cbOutputMode.FormattingEnabled = true;
             this.cbOutputMode.Items.AddRange(new object[] {
-            "Semi-differential bidirectional",
+            "Semi-diff. bidirectional",
             "Fully differential",
-            "Semi-differential unidirectional",
+            "Semi-diff. unidirectional",
             "Single ended"});
             // 
             // lbMeasRange

@@ -1,0 +1,149 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.Serialization;
+using System.Windows.Forms;
+using EvalkitSoftware;
+using EvalkitSoftware.FW_Commands.Firmware;
+using EvalkitSoftware.View.Dialogs;
+using FTD2XX_NET;
+using FTDIDeviceModule;
+using HelperLibrary;
+using ProgrammerModule;
+using SensorModule;
+using Xunit;
+
+namespace EvalkitTests
+{
+    /// <summary>
+    /// The program's jobs around the board as its own classes run them (start, refresh, connect,
+    /// flashing, About, sensitivity), against the simulated board.
+    /// </summary>
+    public class AppJobsTests : IDisposable
+    {
+        private readonly string mBench = Path.Combine(Path.GetTempPath(), "appjobs_bench.txt");
+        private readonly string mFirmware = EvalkitSoftware.Properties.Settings.Default.ApplicationSettingPath + "Firmware.bin";
+        private Programmer mPrg;
+        private Logger mLog = Singleton<Logger>.Instance;
+
+        public AppJobsTests()
+        {
+            Directory.CreateDirectory(EvalkitSoftware.Properties.Settings.Default.ApplicationSettingPath);
+            Bench("");
+        }
+
+        public void Dispose()
+        {
+            if (mPrg != null)
+                mPrg.CloseConnection();
+            File.Delete(mFirmware);
+            Environment.SetEnvironmentVariable("EVALKIT_SIMBOARD", null);
+        }
+
+        private void Bench(string settings)
+        {
+            File.WriteAllText(mBench, settings);
+            Environment.SetEnvironmentVariable("EVALKIT_SIMBOARD", mBench);
+        }
+
+        /// <summary>ApplicationManager without its windows: only what EnumerateDevices uses.</summary>
+        private static object NewApplicationManager()
+        {
+            object am = FormatterServices.GetUninitializedObject(typeof(ApplicationManager));
+            foreach (FieldInfo f in typeof(ApplicationManager).GetFields(BindingFlags.NonPublic | BindingFlags.Instance))
+                if (f.FieldType.IsGenericType)
+                    f.SetValue(am, Activator.CreateInstance(f.FieldType));
+            Field("mDeviceManager").SetValue(am, Singleton<FTDIDeviceManager>.Instance);
+            Field("mLog").SetValue(am, Singleton<Logger>.Instance);
+            return am;
+        }
+
+        private static FieldInfo Field(string name)
+        {
+            return typeof(ApplicationManager).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance);
+        }
+
+        private static void Enumerate(object am)
+        {
+            typeof(ApplicationManager).GetMethod("EnumerateDevices", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(am, null);
+        }
+
+        private Programmer Connect()
+        {
+            object am = NewApplicationManager();
+            Enumerate(am);
+            mPrg = ((List<Programmer>)Field("mAvailableProgrammer").GetValue(am)).Single();
+            mPrg.OpenConnection();
+            return mPrg;
+        }
+
+        [Fact]
+        public void StartAndRefresh_ListTheBoardOnce()
+        {
+            object am = NewApplicationManager();
+            Enumerate(am);
+            Enumerate(am);
+
+            List<Programmer> available = (List<Programmer>)Field("mAvailableProgrammer").GetValue(am);
+            Assert.Equal(new[] { "Current Toolbox" }, available.Select(p => p.ToString()));
+            Assert.False(available[0].IsOpen);
+        }
+
+        [Fact]
+        public void Connect_ExpectedVersion_FlashesNothingAndAboutShowsIt()
+        {
+            File.WriteAllBytes(mFirmware, new byte[300]);
+            Programmer prg = Connect();
+
+            new flashFirmware(ref prg, ref mLog).startFlashProcedure();
+
+            Assert.False(SimulatedBoard.Instance.InBootloader);
+            Assert.Empty(SimulatedBoard.Instance.ReceivedBlocks);
+            Assert.Equal("46", configClass.fwVersion);
+            using (About about = new About())
+                Assert.Contains(about.Controls.Cast<Control>(), c => c.Text == "Firmware version: 46");
+        }
+
+        [Fact]
+        public void Connect_OtherVersion_FlashesTheFileInBlocksOrLeavesTheBootloaderWithoutIt()
+        {
+            Bench("fwversion=45");
+            Programmer prg = Connect();
+            flashFirmware flasher = new flashFirmware(ref prg, ref mLog);
+
+            // No firmware file: the MCU is left in its bootloader with nothing written.
+            flasher.startFlashProcedure();
+            Assert.True(SimulatedBoard.Instance.InBootloader);
+            Assert.Empty(SimulatedBoard.Instance.ReceivedBlocks);
+
+            byte[] image = Enumerable.Range(0, 600).Select(i => (byte)i).ToArray();
+            File.WriteAllBytes(mFirmware, image);
+            flasher.startFlashProcedure();
+
+            List<byte[]> blocks = SimulatedBoard.Instance.ReceivedBlocks;
+            Assert.Equal(new[] { 256, 256, 88 }, blocks.Select(b => b.Length));
+            Assert.Equal(image, blocks.SelectMany(b => b));
+            Assert.False(SimulatedBoard.Instance.InBootloader);
+            flasher.updateFWVersion();
+            Assert.Equal("46", configClass.fwVersion);
+        }
+
+        [Fact]
+        public void SensitivitySettings_ConfirmedSetsEverySensorInMvPerA()
+        {
+            float[] before = { configClass.mvPerAmpSensor1, configClass.mvPerAmpSensor2, configClass.mvPerAmpSensor3 };
+            configClass.mvPerAmpSensor1 = configClass.mvPerAmpSensor2 = 0;
+            configClass.mvPerAmpSensor3 = 25;
+            using (SensitivitySettings d = new SensitivitySettings())
+                typeof(SensitivitySettings).GetMethod("bOK_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(d, new object[] { null, EventArgs.Empty });
+            float[] after = { configClass.mvPerAmpSensor1, configClass.mvPerAmpSensor2, configClass.mvPerAmpSensor3 };
+            configClass.mvPerAmpSensor1 = before[0];
+            configClass.mvPerAmpSensor2 = before[1];
+            configClass.mvPerAmpSensor3 = before[2];
+
+            Assert.Equal(new[] { 10f, 10f, 25f }, after);
+        }
+    }
+}
