@@ -23,7 +23,7 @@ namespace FTD2XX_NET
         private const int AdcMax = 4095;
         private const double VrefVolts = 1.65;
         private const ushort GainCodePowerUp = 0x100;        // register 0x20 after reset
-        private const double OffsetVoltsPerCode = 0.0005;    // register 0x21, signed
+        private const double OffsetVoltsPerCode = 0.0005;    // register 0x21, sign and magnitude
         private const int FramesPerChunk = 100;              // 10k samples/s, one chunk every 10 ms
         private const int ChunkMs = 10;
         private const int RxLimit = 256 * 1024;              // what the driver buffers before it drops
@@ -47,6 +47,7 @@ namespace FTD2XX_NET
         private byte mExtAddress;
         private byte mOutputMap;
         private bool mMuxEnabled;
+        private double mMuxVolts;           // enableMux's voltage byte, in 10 mV steps
         private bool mInBootloader;
         private bool mBlockExpected;
         private bool mFlashed;
@@ -291,7 +292,7 @@ namespace FTD2XX_NET
                         s.Registers[p[0]] = (ushort)((p[1] << 8) | p[2]);
                     break;
                 case 0x22: mOutputMap = p[0]; break;
-                case 0x29: mMuxEnabled = p[0] == 1; break;
+                case 0x29: mMuxEnabled = p[0] == 1; mMuxVolts = p[1] / 100.0; break;
                 case 0x32:
                     // stored with the bytes of each word swapped: readFlash is decoded little-endian
                     for (int i = 0; i + 1 < p.Length && i + 1 < mFlash.Length; i += 2)
@@ -315,10 +316,11 @@ namespace FTD2XX_NET
         private int AoutCounts(int k)
         {
             if (mMuxEnabled)
-                return Counts(VrefVolts);   // the mux puts the reference on both inputs
+                return Counts(mMuxVolts);   // the mux puts its voltage on every input
             Sensor s = mSensors[k];
             double mVperA = mBench.Sensitivity * (GainCodePowerUp + 0x200) / (s.Registers[0x20] + 0x200);
-            double offset = (short)s.Registers[0x21] * OffsetVoltsPerCode;
+            int code = s.Registers[0x21];   // sign and magnitude: 0x28 is +40, 0xA8 is -40
+            double offset = ((code & 0x80) != 0 ? -(code & 0x7F) : (code & 0x7F)) * OffsetVoltsPerCode;
             return Counts(VrefVolts + mBench.Current[k] * mVperA / 1000 + offset);
         }
 
@@ -342,7 +344,7 @@ namespace FTD2XX_NET
                 return;
             byte[] f = new byte[12];
             f[0] = 0xAA;
-            int vref = Counts(VrefVolts);
+            int vref = Counts(mMuxEnabled ? mMuxVolts : VrefVolts);
             for (int k = 0; k < 3; k++)
             {
                 int aout = AoutCounts(k);
