@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
 using EvalkitSoftware.View.Dialogs;
 using FTDIDeviceModule;
 using HelperLibrary;
@@ -128,6 +129,48 @@ namespace EvalkitTests
             TargetInvocationException refused = Assert.Throws<TargetInvocationException>(() => setBlock.Invoke(map, new object[] { 1u, "G_TC_TL" }));
             Assert.IsType<LoggedException>(refused.InnerException);
             ((IDisposable)map).Dispose();
+        }
+
+        [Fact]
+        public void DoubleCodeWordCalibrationBurnsNewBasesThatReadBack()
+        {
+            // Start: g_base 256 (the power-up gain code), o_base -5; 10 mV/A at gain code 256.
+            mSensor.resetSensor();
+            Burn(0, "OUT_MODE", 0, "G_BASE_10", 0, "G_BASE_9_5", 8, "G_BASE_4_0", 0, "O_BASE", 0xFB);
+            string bench = Path.GetTempFileName();
+            File.WriteAllText(bench, "current1=10\n");
+            Environment.SetEnvironmentVariable("EVALKIT_SIMBOARD", bench);
+            var dwc = new EvalkitSoftware.View.SettingsPanels.doubleWordCalibration(ref mSensor);
+            Func<string, FieldInfo> field = n => dwc.GetType().GetField(n, BindingFlags.NonPublic | BindingFlags.Instance);
+            Action<string> click = n => dwc.GetType().GetMethod(n, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dwc, new object[] { null, EventArgs.Empty });
+            ((TextBox)field("tbTargetTransfer").GetValue(dwc)).Text = "8";
+            ((TextBox)field("tbTetCurrent").GetValue(dwc)).Text = "10";
+
+            click("btnVout_Click");
+            File.WriteAllText(bench, "current1=0\n");
+            click("btnOffsetVoltage_Click");
+
+            // 8 mV/A needs gain code 7680 / 8 - 512 = 448; the offset is already zero at code 0.
+            ushort gBase = (ushort)field("newGBase").GetValue(dwc);
+            short oBase = (short)field("newOBase").GetValue(dwc);
+            Assert.InRange(gBase, 440, 456);
+            Assert.InRange(oBase, -6, -4);
+            Assert.True(((Button)field("btnBurn").GetValue(dwc)).Enabled);
+
+            // The burn's message box is closed as a user would close it.
+            var closer = new Timer { Interval = 200 };
+            closer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Close(); };
+            closer.Start();
+            click("btnBurn_Click");
+            closer.Dispose();
+            dwc.Dispose();
+            Environment.SetEnvironmentVariable("EVALKIT_SIMBOARD", null);
+            File.Delete(bench);
+
+            programByFeature pbf = new programByFeature(ref mSensor);
+            Assert.Equal(gBase, pbf.getG_base(0));
+            Assert.Equal(oBase, pbf.getOBase(0));
+            pbf.Dispose();
         }
     }
 }

@@ -1,8 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using System.Windows.Forms.DataVisualization.Charting;
 using EvalkitSoftware;
 using EvalkitSoftware.View;
 using EvalkitSoftware.View.DevicePanels;
@@ -154,6 +157,140 @@ namespace EvalkitTests
             cb.Checked = false;
             Assert.False(configClass.crossTalk);
             host.Close();
+        }
+
+        /// <summary>
+        /// Answers the program's save dialog with the given file, as a user would type and click.
+        /// </summary>
+        private static void answerSaveDialog(string file)
+        {
+            System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 50 };
+            t.Tick += (s, e) =>
+            {
+                Form d = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "Where do you want to save the file?");
+                if (d == null)
+                    return;
+                t.Dispose();
+                allControls(d).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+                allControls(d).OfType<Button>().First(b => b.Text.Replace("&", "") == "Save").PerformClick();
+            };
+            t.Start();
+        }
+
+        private static IEnumerable<Control> allControls(Control c)
+        {
+            foreach (Control k in c.Controls)
+            {
+                yield return k;
+                foreach (Control x in allControls(k))
+                    yield return x;
+            }
+        }
+
+        private static void pumpUntil(Func<bool> done, int ms)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(ms);
+            while (!done() && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+        }
+
+        [Fact]
+        public void RegistersReadout_Headless_ReadsAndLogsChosenRegisterOfThreeSensors()
+        {
+            Programmer prg = connect("", out currentSensor sensor);
+            string log = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".csv");
+            registersReadout form = null;
+            MethodInfo closing = typeof(registersReadout).GetMethod("tempReading_FormClosing", BindingFlags.NonPublic | BindingFlags.Instance);
+            try
+            {
+                sensor.setRegister(0, 5, 100);
+                sensor.setRegister(1, 5, 200);
+                sensor.setRegister(2, 5, 300);
+                // Not shown: without a handle its worker fills the boxes and the chart itself.
+                form = new registersReadout(ref sensor);
+                Func<string, Control> get = n => form.Controls.Find(n, true)[0];
+                get("tbRegister").Text = "5";
+                pumpUntil(() => get("tbSensor3").Text == "300", 5000);
+                Assert.Equal("100", get("tbSensor1").Text);
+                Assert.Equal("200", get("tbSensor2").Text);
+                answerSaveDialog(log);
+                typeof(registersReadout).GetMethod("bStartLog_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+                Assert.Equal("Stop", get("bStartLog").Text);
+                Thread.Sleep(100);
+                closing.Invoke(form, new object[] { form, new FormClosingEventArgs(CloseReason.UserClosing, false) });
+                double charted = ((Chart)get("cTemperature")).Series[2].Points.Last().YValues[0];
+                form.Dispose();
+                Assert.Equal(300, charted);
+                string sep = EvalkitSoftware.Properties.Settings.Default.Seperator;
+                string row = string.Join(sep, new[] { 100, 200, 300 }.Select(v => v.ToString("0.00"))) + sep;
+                string[] lines = File.ReadAllLines(log);
+                Assert.Contains("Measurement Mode: Registers" + sep, lines);
+                Assert.True(lines.Count(l => l == row) > 2);
+            }
+            finally
+            {
+                if (form != null && !form.IsDisposed)
+                {
+                    closing.Invoke(form, new object[] { form, new FormClosingEventArgs(CloseReason.UserClosing, false) });
+                    form.Dispose();
+                }
+                File.Delete(log);
+                disconnect(prg);
+            }
+        }
+
+        [Fact]
+        public void ContinuousReadout_ShowsChartsAndLogsBenchCurrents()
+        {
+            Programmer prg = connect("current1=12.5\ncurrent2=-7\ncurrent3=3\nsensitivity=25\n", out currentSensor sensor);
+            string log = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".csv");
+            Form host = new Form();
+            Button start = null;
+            try
+            {
+                configClass.outputMap = 0;      // the mode the board's calibration sector is marked for
+                configClass.crossTalk = false;
+                configClass.mvPerAmpSensor1 = configClass.mvPerAmpSensor2 = configClass.mvPerAmpSensor3 = 25;
+                MenuStrip ms = new MenuStrip();
+                MainPanel panel = new MainPanel(sensor, ref ms);
+                host.Controls.Add(panel);
+                host.Show();
+                Func<string, Control> get = n => panel.Controls.Find(n, true)[0];
+                ((ComboBox)get("cbModeSelection")).SelectedItem = "Continous Readout";
+                answerSaveDialog(log);
+                ((CheckBox)get("cbLogData")).Checked = true;
+                start = (Button)get("bStart");
+                start.PerformClick();
+                Assert.Equal("Stop", start.Text);
+                pumpUntil(() => get("tbCurrentS3").Text != "" && ((Chart)get("cSensor3")).Series[0].Points.Count > 0, 5000);
+                start.PerformClick();
+                pumpUntil(() => false, 100);
+                Assert.Equal("Start", start.Text);
+                // One ADC step of Aout minus Vref, in A, plus the display's rounding.
+                double step = 3.3 / 4095 * 1000 / 25 + 0.0005;
+                double[] amps = { 12.5, -7, 3 };
+                for (int i = 0; i < 3; i++)
+                {
+                    Assert.InRange(double.Parse(get("tbCurrentS" + (i + 1)).Text), amps[i] - step, amps[i] + step);
+                    Assert.InRange(((Chart)get("cSensor" + (i + 1))).Series[0].Points.Last().YValues[0], amps[i] - step, amps[i] + step);
+                }
+                ((CheckBox)get("cbLogData")).Checked = false;
+                string sep = EvalkitSoftware.Properties.Settings.Default.Seperator;
+                string[] rows = File.ReadAllLines(log).SkipWhile(l => !l.StartsWith("AOUT Sensor 1")).Skip(1).TakeWhile(l => l != "").ToArray();
+                Assert.True(rows.Length >= 1000);
+                Assert.InRange(double.Parse(rows.Last().Split(new[] { sep }, StringSplitOptions.None)[7]), -7 - step - 0.005, -7 + step + 0.005);
+            }
+            finally
+            {
+                if (start != null && start.Text == "Stop")
+                    start.PerformClick();
+                host.Close();
+                File.Delete(log);
+                disconnect(prg);
+            }
         }
     }
 }
