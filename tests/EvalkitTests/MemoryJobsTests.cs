@@ -20,35 +20,18 @@ namespace EvalkitTests
     /// </summary>
     public class MemoryJobsTests : IDisposable
     {
-        private currentSensorProgrammer mPrg;
+        private Programmer mPrg;
         private currentSensor mSensor;
 
         public MemoryJobsTests()
         {
-            Environment.SetEnvironmentVariable("EVALKIT_SIMBOARD", null);
-            Logger log = Singleton<Logger>.Instance;
-            configClass.mLog = log;
-            TLE4972.MemConfigSearchPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DaughterBoard") + Path.DirectorySeparatorChar;
-
-            List<FTDIDevice> devices = new List<FTDIDevice>();
-            List<string> open = new List<string>();
-            FTDIDeviceManager.Instance.SearchForFTDIDevices(ref devices, ref open, "0403");
-            FTDIDevice spd = devices.Single();
-            spd.ReadTimeout = 2000;
-            spd.WriteTimeout = 2000;
-            CurrentConfig config = new CurrentConfig();
-            config.SetToDefaultValues();
-            mPrg = new currentSensorProgrammer(ref spd, config);
-            mPrg.OpenConnection();
-            Programmer prg = mPrg;
-            mSensor = new TLE4972(ref prg, ref log);
-            Assert.True(mSensor.init());
+            mPrg = ReadoutJobsTests.connect("", out mSensor);
             ((TLE4972)mSensor).initMemory();
         }
 
         public void Dispose()
         {
-            mPrg.CloseConnection();
+            ReadoutJobsTests.disconnect(mPrg);
         }
 
         private void Burn(byte sensor, params object[] nameValues)

@@ -24,7 +24,7 @@ namespace EvalkitTests
     /// </summary>
     public class ReadoutJobsTests
     {
-        private static Programmer connect(string bench, out currentSensor sensor)
+        internal static Programmer connect(string bench, out currentSensor sensor)
         {
             string file = Path.GetTempFileName();
             File.WriteAllText(file, bench);
@@ -53,7 +53,7 @@ namespace EvalkitTests
         /// <summary>
         /// The board reads the bench at each readout start, so the file stays named until here.
         /// </summary>
-        private static void disconnect(Programmer prg)
+        internal static void disconnect(Programmer prg)
         {
             prg.CloseConnection();
             Environment.SetEnvironmentVariable("EVALKIT_SIMBOARD", null);
