@@ -1,11 +1,16 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.Serialization;
+using System.Text.RegularExpressions;
+using System.Threading;
 using System.Windows.Forms;
+using System.Xml.Linq;
 using EvalkitSoftware;
+using EvalkitSoftware.View;
 using EvalkitSoftware.FW_Commands.Firmware;
 using EvalkitSoftware.View.Dialogs;
 using FTD2XX_NET;
@@ -89,6 +94,47 @@ namespace EvalkitTests
             List<Programmer> available = (List<Programmer>)Field("mAvailableProgrammer").GetValue(am);
             Assert.Equal(new[] { "Current Toolbox" }, available.Select(p => p.ToString()));
             Assert.False(available[0].IsOpen);
+        }
+
+        [Fact]
+        public void ExeConfig_HoldsEverySettingAtItsDefault()
+        {
+            string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "EvalkitSoftware.exe");
+            ClientSettingsSection section = (ClientSettingsSection)ConfigurationManager.OpenExeConfiguration(exe).GetSection("applicationSettings/EvalkitSoftware.Properties.Settings");
+            Func<string, string> xmlText = x => Regex.Replace(XDocument.Parse(x).Root.Value, @"\s", "");
+            foreach (PropertyInfo p in typeof(EvalkitSoftware.Properties.Settings).GetProperties())
+            {
+                DefaultSettingValueAttribute d = p.GetCustomAttribute<DefaultSettingValueAttribute>();
+                if (d == null)
+                    continue;
+                SettingElement e = section.Settings.Get(p.Name);
+                Assert.True(e != null, p.Name);
+                if (e.SerializeAs == SettingsSerializeAs.Xml)
+                    Assert.Equal(xmlText(d.Value), xmlText(e.Value.ValueXml.InnerXml));
+                else
+                    Assert.Equal(d.Value, e.Value.ValueXml.InnerText);
+            }
+        }
+
+        [Fact]
+        public void LogWindow_OpensWhenEnabledAndListsEachEntry()
+        {
+            object am = NewApplicationManager();
+            EvalkitSoftware.Properties.Settings.Default["LogWindowEnable"] = true;
+            try
+            {
+                typeof(ApplicationManager).GetMethod("StartLogWindow", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(am, null);
+            }
+            finally { EvalkitSoftware.Properties.Settings.Default["LogWindowEnable"] = false; }
+            LogWindow window = (LogWindow)Field("mlogWindow").GetValue(am);
+            ListBox list = (ListBox)window.Controls.Find("lbLog", true)[0];
+            mLog.Log("log window entry", Logger.LogLevel.INFORMATION);
+            Func<bool> listed = () => (bool)window.Invoke(new Func<bool>(() => list.Items.Cast<string>().Any(i => i.EndsWith("] log window entry"))));
+            DateTime end = DateTime.Now.AddSeconds(5);
+            while (!listed() && DateTime.Now < end)
+                Thread.Sleep(10);
+            Assert.True(listed());
+            window.Invoke(new Action(window.Close));
         }
 
         [Fact]

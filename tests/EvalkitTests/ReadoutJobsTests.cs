@@ -101,6 +101,28 @@ namespace EvalkitTests
         }
 
         [Fact]
+        public void TempReading_Shown_ChartsTemperaturesBelowZero()
+        {
+            Programmer prg = connect("temperature1=40\ntemperature2=-10.3\ntemperature3=120\n", out currentSensor sensor);
+            tempReading tr = new tempReading(ref sensor);
+            try
+            {
+                tr.Show();
+                Chart chart = (Chart)tr.Controls.Find("cTemperature", true)[0];
+                pumpUntil(() => chart.Series[1].Points.Count > 0, 5000);
+                Assert.Equal(-10.3, chart.Series[1].Points[0].YValues[0], 1);
+                // Up to 150 degC in steps of 30, from the step under the coldest sensor.
+                Axis y = chart.ChartAreas[0].AxisY;
+                Assert.Equal(new[] { -30.0, 150.0, 30.0 }, new[] { y.Minimum, y.Maximum, y.Interval });
+            }
+            finally
+            {
+                tr.Close();
+                disconnect(prg);
+            }
+        }
+
+        [Fact]
         public void ToolboxCalibration_BurntOffsetsAreReadBack()
         {
             Programmer prg = connect("", out currentSensor sensor);

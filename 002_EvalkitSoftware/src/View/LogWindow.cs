@@ -32,7 +32,6 @@ namespace EvalkitSoftware.View
                 return;
             }
             lbLog.Items.Add(entry);
-            lbLog.TopIndex = lbLog.Items.Count - 1;
         }
 
         private void LogWindow_FormClosed(object sender, FormClosedEventArgs e)

@@ -108,13 +108,16 @@ namespace EvalkitSoftware.View
         }
 
         /// <summary>
-        /// Y axis 0-50, 0-100 or 0-150 degC, the smallest holding all three values.
+        /// Y axis up to 50, 100 or 150 degC, the smallest holding all three values, in steps of a
+        /// fifth of that; from 0, or below 0 degC from the step under the lowest value.
         /// </summary>
         private void changeGraphScale(float t1, float t2, float t3)
         {
             float max = Math.Max(t1, Math.Max(t2, t3));
+            float min = Math.Min(t1, Math.Min(t2, t3));
             double yMax = max > 100 ? 150 : (max > 50 ? 100 : 50);
             cTemperature.ChartAreas[0].AxisY.Maximum = yMax;
+            cTemperature.ChartAreas[0].AxisY.Minimum = Math.Min(0, Math.Floor(min / (yMax / 5)) * (yMax / 5));
             cTemperature.ChartAreas[0].AxisY.Interval = yMax / 5;
         }
 
