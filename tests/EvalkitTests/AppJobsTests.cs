@@ -6,12 +6,11 @@ using System.Linq;
 using System.Reflection;
 using System.Runtime.Serialization;
 using System.Text.RegularExpressions;
-using System.Threading;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using EvalkitSoftware;
-using EvalkitSoftware.View;
 using EvalkitSoftware.FW_Commands.Firmware;
+using EvalkitSoftware.View;
 using EvalkitSoftware.View.Dialogs;
 using FTD2XX_NET;
 using FTDIDeviceModule;
@@ -130,9 +129,7 @@ namespace EvalkitTests
             ListBox list = (ListBox)window.Controls.Find("lbLog", true)[0];
             mLog.Log("log window entry", Logger.LogLevel.INFORMATION);
             Func<bool> listed = () => (bool)window.Invoke(new Func<bool>(() => list.Items.Cast<string>().Any(i => i.EndsWith("] log window entry"))));
-            DateTime end = DateTime.Now.AddSeconds(5);
-            while (!listed() && DateTime.Now < end)
-                Thread.Sleep(10);
+            ReadoutJobsTests.pumpUntil(listed, 5000);
             Assert.True(listed());
             window.Invoke(new Action(window.Close));
         }

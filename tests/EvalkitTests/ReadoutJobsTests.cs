@@ -209,7 +209,7 @@ namespace EvalkitTests
             }
         }
 
-        private static void pumpUntil(Func<bool> done, int ms)
+        internal static void pumpUntil(Func<bool> done, int ms)
         {
             DateTime end = DateTime.Now.AddMilliseconds(ms);
             while (!done() && DateTime.Now < end)

@@ -116,9 +116,10 @@ namespace EvalkitSoftware.View
             float max = Math.Max(t1, Math.Max(t2, t3));
             float min = Math.Min(t1, Math.Min(t2, t3));
             double yMax = max > 100 ? 150 : (max > 50 ? 100 : 50);
+            double step = yMax / 5;
             cTemperature.ChartAreas[0].AxisY.Maximum = yMax;
-            cTemperature.ChartAreas[0].AxisY.Minimum = Math.Min(0, Math.Floor(min / (yMax / 5)) * (yMax / 5));
-            cTemperature.ChartAreas[0].AxisY.Interval = yMax / 5;
+            cTemperature.ChartAreas[0].AxisY.Minimum = Math.Min(0, Math.Floor(min / step) * step);
+            cTemperature.ChartAreas[0].AxisY.Interval = step;
         }
 
         private void bStartLog_Click(object sender, EventArgs e)
