@@ -58,6 +58,7 @@ namespace MemoryModule
         {
             mMemoryContent = new List<MemoryLine>();
             mLineBitSize = LineBitSize;
+            StdLineSize = LineBitSize;
         }
         /// <summary>
         /// Kopiert alles was noetig ist.
@@ -95,17 +96,16 @@ namespace MemoryModule
 
             XmlSerializer SerializerObj = new XmlSerializer(typeof(Memory));
 
-            TextReader ReadFileStream = new StreamReader(FileName);
-
             Memory myMem;
 
-            myMem = (Memory)SerializerObj.Deserialize(ReadFileStream);
+            using (TextReader ReadFileStream = new StreamReader(FileName))
+            {
+                myMem = (Memory)SerializerObj.Deserialize(ReadFileStream);
+            }
 
             // Only public members are serialized. The private line size comes back as 0 unless it
             // is taken from the serialized StdLineSize here.
             myMem.mLineBitSize = myMem.StdLineSize;
-
-            ReadFileStream.Close();
 
 
             return myMem;

@@ -154,8 +154,11 @@ namespace MemoryModule
                     Mem.SetMemoryLine(i, CurrentLine);
                 }
             }
-            // update column parity row
-            Mem.SetMemoryLine(this.mColumnParityAddress, ColumnParity);
+            // update column parity row; with row parity alone that line is an ordinary row
+            if (this.mCalcSetting != ParityCalc.RowParity)
+            {
+                Mem.SetMemoryLine(this.mColumnParityAddress, ColumnParity);
+            }
         }
 
         /// <summary>

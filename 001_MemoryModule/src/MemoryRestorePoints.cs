@@ -27,12 +27,10 @@ namespace MemoryModule
             }
 
             XmlSerializer SerializerObj = new XmlSerializer(typeof(MemoryRestorePoints));
-            TextReader ReadFileStream = new StreamReader(FileName);
-
-            MemoryRestorePoints myMem = (MemoryRestorePoints)SerializerObj.Deserialize(ReadFileStream);
-
-            ReadFileStream.Close();
-            return myMem;
+            using (TextReader ReadFileStream = new StreamReader(FileName))
+            {
+                return (MemoryRestorePoints)SerializerObj.Deserialize(ReadFileStream);
+            }
         }
 
         /// <summary>

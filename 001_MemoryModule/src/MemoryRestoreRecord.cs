@@ -56,13 +56,12 @@ namespace MemoryModule
 
             XmlSerializer SerializerObj = new XmlSerializer(typeof(MemoryRestoreRecord));
 
-            TextReader ReadFileStream = new StreamReader(FileName);
-
             MemoryRestoreRecord myMem;
 
-            myMem = (MemoryRestoreRecord)SerializerObj.Deserialize(ReadFileStream);
-
-            ReadFileStream.Close();
+            using (TextReader ReadFileStream = new StreamReader(FileName))
+            {
+                myMem = (MemoryRestoreRecord)SerializerObj.Deserialize(ReadFileStream);
+            }
             return myMem;
         }
 
@@ -90,7 +89,7 @@ namespace MemoryModule
         public bool FindMemoryRecord(Memory Mem, out string FileName, string Path)
         {
             // serach for the memory which ever size
-            foreach (MemoryHashFileNamePair hashfilenamestruct in this.MemoryRestoreColl)
+            foreach (MemoryHashFileNamePair hashfilenamestruct in this.MemoryRestoreColl.ToList())
             {
                 int HashValue = hashfilenamestruct.HashValue;
                 // Different memories can share a hash, so a hash match is only a candidate.
@@ -99,13 +98,10 @@ namespace MemoryModule
                     // first: assure the file is present
                     if (!File.Exists(Path + hashfilenamestruct.FileName))
                     {
-                        // it is not! so remove object and return that memory was not found
+                        // it is not! so remove the stale entry and search on; the loop runs over
+                        // a copy, so removing does not disturb it
                         this.MemoryRestoreColl.Remove(hashfilenamestruct);
-                        // Returning right after Remove keeps the enumerator from advancing over
-                        // the changed list. The search stops at the first stale entry even if a
-                        // later entry would match.
-                        FileName = "";
-                        return false;
+                        continue;
                     }
 
                     // second: check if serialized restorerecord file contains the memory

@@ -17,7 +17,7 @@ namespace ProgrammerModule
             Baud5Mbits = 3,             // ( 5 MBits)
             Baud2Mbits = 9,             // ( 2 MBits)
             Baud1Mbits = 19,            // ( 1 MBits)
-            Baud750Kbits = 19,          // (750 KBits)
+            Baud750Kbits = 26,          // (750 KBits: 20 MBits / 27 = 740.7 KBits, the nearest)
             Baud500Kbits = 39,          // (500 KBits)
             Baud200Kbits = 99,          // (200 KBits)
             Baud100Kbits = 199,         // (100 KBits)

@@ -22,6 +22,7 @@ namespace HelperLibrary
         /// </summary>
         private static object _lock = new object();
         private static T _instance = default(T);
+        private static volatile bool _ready = false;
 
         /// <summary>
         /// If the instance does not exist, the derived class will be created. Else the instance will be returned
@@ -30,7 +31,7 @@ namespace HelperLibrary
         {
             get
             {
-                if (_instance == null)
+                if (!_ready)
                 {
                     lock (_lock)
                     {
@@ -46,8 +47,10 @@ namespace HelperLibrary
                                 _instance = Obj as T;    
                                 // _instance is assigned before Init runs, so an Init that reads
                                 // Instance on the same thread gets this object back rather than
-                                // creating a second one.
+                                // creating a second one. Other threads wait on the lock until
+                                // Init is done.
                                 _instance.Init();
+                                _ready = true;
                             }
                         }
                     }
@@ -106,14 +109,13 @@ namespace HelperLibrary
             {
                 // Load configuration from file
                 XmlSerializer XmlConfSer = new XmlSerializer(ConfigObject.GetType());
-                TextReader FileReader = new StreamReader(FileName);
-                
-                // XmlSerializer builds the object with the concrete type's public parameterless
-                // constructor. Elements missing from the file keep what that constructor set,
-                // since SetToDefaultValues is not called on this path.
-                ConfigObject = (Configuration)XmlConfSer.Deserialize(FileReader);
-                
-                FileReader.Close();
+                using (TextReader FileReader = new StreamReader(FileName))
+                {
+                    // XmlSerializer builds the object with the concrete type's public parameterless
+                    // constructor. Elements missing from the file keep what that constructor set,
+                    // since SetToDefaultValues is not called on this path.
+                    ConfigObject = (Configuration)XmlConfSer.Deserialize(FileReader);
+                }
             }
         }
 
@@ -213,6 +215,10 @@ namespace HelperLibrary
                 {
                     // StreamWriter on a path creates the file or overwrites an existing one.
                     // Holding mLogLock keeps Log from writing while the writer is swapped.
+                    if (mLogfile != null)
+                    {
+                        mLogfile.Close();
+                    }
                     mLogfile = new StreamWriter(value);
                     mLogFileName = value;
                 }
@@ -381,6 +387,7 @@ namespace HelperLibrary
         /// <returns></returns>
         public bool OpenFile(string FileName)
         {
+            CloseFile();
             mFileName = FileName;
             try
             {
@@ -1208,17 +1215,21 @@ namespace HelperLibrary
 
         public static bool operator ==(Date d1, Date d2)
         {
+            if (ReferenceEquals(d1, null) || ReferenceEquals(d2, null))
+            {
+                return ReferenceEquals(d1, d2);
+            }
             return (d1.Year == d2.Year) && (d1.Month == d2.Month) && (d1.Day == d2.Day);
         }
         
         public static bool operator !=(Date d1, Date d2)
         {
-            return (d1.Year != d2.Year) || (d1.Month != d2.Month) || (d1.Day != d2.Day);
+            return !(d1 == d2);
         }
 
         public override bool Equals(object obj)
         {
-            return this == (Date)obj;
+            return (obj is Date) && this == (Date)obj;
         }
 
         public override int GetHashCode()
@@ -1493,7 +1504,7 @@ namespace HelperLibrary
         {
             double tmp = 0;
 
-            if (!double.TryParse(NrStr, out tmp))
+            if (!double.TryParse(NrStr, NumberStyles.Float, CultureInfo.InvariantCulture, out tmp))
             {
                 throw new LoggedException("Parser: Can't read double value");
             }
@@ -1770,6 +1781,11 @@ namespace HelperLibrary
                         throw new LoggedException("Parser: EOF reached and didn't find block comment end");
                     }
                     mCurrentChar = 0;
+                    // an empty line has no char to read, the next one is taken
+                    if (mCurrentLine.Length == 0)
+                    {
+                        continue;
+                    }
                 }
                 mParsedComment += mCurrentLine[mCurrentChar].ToString();
 

@@ -1,5 +1,7 @@
 using System;
+using System.Globalization;
 using System.IO;
+using System.Threading;
 using HelperLibrary;
 using ProgrammerModule;
 using Xunit;
@@ -40,6 +42,36 @@ namespace ModuleTests
                 Assert.Equal(ByteConversions.eByteOrdering.LittleEndian, ((CurrentConfig)read).ByteOrdering);
             }
             finally { File.Delete(file); }
+        }
+
+        [Fact]
+        public void ParserReadsBlockCommentsOverEmptyLinesAndDecimalsInAnyCulture()
+        {
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                TextReader reader = new StringReader("/* first\n\nlast */ 1.5");
+                Parser parser = new Parser(ref reader);
+                Assert.True(parser.NextTerm());
+                Assert.True(parser.IsComment);
+                Assert.True(parser.NextTerm());
+                Assert.True(parser.IsDouble);
+                Assert.Equal(1.5, parser.ParsedDouble);
+            }
+            finally { Thread.CurrentThread.CurrentCulture = culture; }
+        }
+
+        [Fact]
+        public void DatesEqualByValueAndNeverNullOrAnotherType()
+        {
+            Date date = new Date(5, 3, 2020);
+            Assert.True(date == new Date(5, 3, 2020));
+            Assert.True(date != new Date(6, 3, 2020));
+            Assert.False(date == null);
+            Assert.True(date != null);
+            Assert.False(date.Equals(null));
+            Assert.False(date.Equals("5.3.2020"));
         }
 
         [Fact]

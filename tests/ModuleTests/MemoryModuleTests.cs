@@ -68,6 +68,38 @@ namespace ModuleTests
         }
 
         [Fact]
+        public void RowParityAloneKeepsEveryLinesData()
+        {
+            Memory mem = Load(cMap);
+            mem.SetMemoryLine(0, 0x1234);
+            mem.SetMemoryLine(1, 0x5678);
+            MemoryParityCalc parity = new MemoryParityCalc(MemoryParityCalc.ParityCalc.RowParity);
+            parity.CalcParity(ref mem);
+            Assert.Equal(0x1234u, mem.GetMemoryLine(0) & 0xFFFE);
+            Assert.Equal(0x5678u, mem.GetMemoryLine(1) & 0xFFFE);
+            Assert.True(parity.CheckParity(mem));
+        }
+
+        [Fact]
+        public void SavedMemoryKeepsItsLineSize()
+        {
+            Memory mem = new Memory(8);
+            MemoryLine line = new MemoryLine();
+            line.MemLine.Add(new MemoryBlock("E", 3));
+            line.MemLine.Add(new MemoryBlock("F", 5));
+            mem.MemoryContent.Add(line);
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
+            try
+            {
+                mem.SaveMemoryConfig(file);
+                Memory read = Memory.LoadMemoryConfig(file);
+                Assert.Equal(8u, read.LineBitSize);
+                Assert.True(read.CheckMemoryConfig());
+            }
+            finally { File.Delete(file); }
+        }
+
+        [Fact]
         public void MisalignedMapAndMissingFileAreRejected()
         {
             Assert.False(Load(cMap.Replace("<Length>12</Length>", "<Length>11</Length>")).CheckMemoryConfig());
