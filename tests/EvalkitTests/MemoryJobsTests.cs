@@ -98,6 +98,96 @@ namespace EvalkitTests
             reread.Dispose();
         }
 
+        private static TextBox Box(extEEPROM dialog, string name)
+        {
+            return (TextBox)typeof(extEEPROM).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
+        }
+
+        private static void Click(extEEPROM dialog, string handler)
+        {
+            typeof(extEEPROM).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(dialog, new object[] { null, EventArgs.Empty });
+        }
+
+        /// <summary>Burns with the dialog's message boxes closed as a user would close them.</summary>
+        private static void BurnClosingMessages(extEEPROM dialog)
+        {
+            var closer = new Timer { Interval = 200 };
+            closer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) if (!(f is extEEPROM)) f.Close(); };
+            closer.Start();
+            dialog.burnExtEEPROM();
+            closer.Dispose();
+        }
+
+        [Fact]
+        public void PcbEepromBurnKeepsLayoutForSmallSensitivityAndEmptyField()
+        {
+            configClass.extEEPROMPresent = true;
+            Programmer prg = mPrg;
+            extEEPROM dialog = new extEEPROM(ref prg);
+            Click(dialog, "btnTLE4972Std_Click");
+            dialog.setSensitivitySensor(0, 0.5f);
+            Box(dialog, "tbS12").Text = "";
+            Box(dialog, "tbUniqueCode").Text = "7";
+            BurnClosingMessages(dialog);
+            dialog.Dispose();
+
+            extEEPROM reread = new extEEPROM(ref prg);
+            Assert.Equal(0.5f, configClass.mvPerAmpSensor1);
+            Assert.Equal(0, configClass.s12);
+            Assert.Equal(1.333, configClass.s33);
+            Assert.Equal("7", Box(reread, "tbUniqueCode").Text);
+            reread.Dispose();
+        }
+
+        [Fact]
+        public void PcbEepromReadBackBurnsAgainUnchanged()
+        {
+            configClass.extEEPROMPresent = true;
+            Programmer prg = mPrg;
+            extEEPROM dialog = new extEEPROM(ref prg);
+            Click(dialog, "btnTLE4972Std_Click");
+            Box(dialog, "tbS12").Text = "1000";
+            dialog.burnExtEEPROM();
+            dialog.Dispose();
+
+            extEEPROM reread = new extEEPROM(ref prg);
+            BurnClosingMessages(reread);
+            reread.Dispose();
+
+            extEEPROM third = new extEEPROM(ref prg);
+            Assert.Equal(1.333f, configClass.mvPerAmpSensor1);
+            Assert.Equal(1.333, configClass.s11);
+            Assert.Equal(1000, configClass.s12);
+            third.Dispose();
+        }
+
+        [Fact]
+        public void PcbEepromOpensWithEmptyFieldsWhenTheLinkFails()
+        {
+            configClass.extEEPROMPresent = true;
+            configClass.mvPerAmpSensor1 = 5;
+            Programmer prg = mPrg;
+            prg.CloseConnection();
+            extEEPROM dialog = new extEEPROM(ref prg);
+            Assert.Equal(0f, configClass.mvPerAmpSensor1);
+            Assert.Equal("0", Box(dialog, "tbUniqueCode").Text);
+            dialog.Dispose();
+        }
+
+        [Fact]
+        public void PcbEepromTli4971PresetCountsTheUniqueIdOnPast16Bits()
+        {
+            Programmer prg = mPrg;
+            extEEPROM dialog = new extEEPROM(ref prg);
+            Box(dialog, "tbUniqueCode").Text = "65535";
+            Click(dialog, "btn_4971_std_Click");
+            Assert.Equal("65536", Box(dialog, "tbUniqueCode").Text);
+            Click(dialog, "btn_4971_std_Click");
+            Assert.Equal("65537", Box(dialog, "tbUniqueCode").Text);
+            dialog.Dispose();
+        }
+
         [Fact]
         public void EepromMapRefusesLockedBlocksAndClampsOthers()
         {

@@ -39,11 +39,11 @@ namespace EvalkitSoftware.View.Dialogs
 
         uint noBytesSensorConfig = 1;
 
-        uint noBytesPCBTransferFunction = 1;
+        uint noBytesPCBTransferFunction = 4;
 
-        uint noBytesTransferFunction = 3;
+        uint noBytesTransferFunction = 12;
 
-        uint noBytesSensorCrossCoupling = 9;
+        uint noBytesSensorCrossCoupling = 36;
         
         /// <summary>
         /// configTBs must run before recreateAllStrings, since decoding uses the MaxLength values.
@@ -98,8 +98,8 @@ namespace EvalkitSoftware.View.Dialogs
         }
 
         /// <summary>
-        /// Sums the sizes listed in the fields: 4+48+8+7+25+1+1+3+9+4 = 110, against a limit of 124
-        /// bytes.
+        /// Sums the sizes listed in the fields: 4+48+8+7+25+1+4+12+36+4 = 149, against the 256 bytes
+        /// readAllEEPROM reads less the 4-byte unique ID.
         /// </summary>
         private void checkNoOfChars()
         {
@@ -115,7 +115,7 @@ namespace EvalkitSoftware.View.Dialogs
             noBytes += noBytesSensorCrossCoupling;
             noBytes += maxSensorOperatingVoltage;
 
-            if (noBytes > (128 - 4))
+            if (noBytes > (256 - 4))
             {
                 MessageBox.Show("EEPROM Limit exceeded");
             }
@@ -183,17 +183,17 @@ namespace EvalkitSoftware.View.Dialogs
         }
 
         /// <summary>
-        /// A sensor value of 0..2 selects the box, and other values change nothing. "#.##" drops a
-        /// leading zero, so 0.5 becomes ".5" and 0 becomes empty text.
+        /// A sensor value of 0..2 selects the box, and other values change nothing. "0.##" keeps a
+        /// leading zero, so 0.5 becomes "0.5" and 0 becomes "0".
         /// </summary>
         public void setSensitivitySensor(ushort sensor, float mvperamp)
         {
             if(sensor == 0)
-                this.tbSensitivityS1.Text = mvperamp.ToString("#.##");
+                this.tbSensitivityS1.Text = mvperamp.ToString("0.##");
             if(sensor == 1)
-                this.tbSensitivityS2.Text = mvperamp.ToString("#.##");
+                this.tbSensitivityS2.Text = mvperamp.ToString("0.##");
             if(sensor == 2)
-                this.tbSensitivityS3.Text = mvperamp.ToString("#.##");
+                this.tbSensitivityS3.Text = mvperamp.ToString("0.##");
         }
 
 
@@ -393,9 +393,10 @@ namespace EvalkitSoftware.View.Dialogs
             catch (System.Exception ex)
             {
                 // On any parse error, including empty text or more than one dot, the box is reset
-                // to "0.0" and no bytes are added for this field.
+                // to "0.0" and that value's four zero bytes are added, keeping the layout.
                 MessageBox.Show("Error" + ex.ToString());
                 tb.Text = "0.0";
+                byteArrayToSend.AddRange(new byte[4]);
             }
         }
 
@@ -442,8 +443,8 @@ namespace EvalkitSoftware.View.Dialogs
         }
 
         /// <summary>
-        /// The block address is sent twice in the request. Any exception yields four zero bytes in
-        /// place of the device's reply.
+        /// The block address is sent twice in the request. Any exception yields a block of 16 zero
+        /// bytes in place of the device's reply.
         /// </summary>
         private byte[] readExt(byte address)
         {
@@ -464,7 +465,7 @@ namespace EvalkitSoftware.View.Dialogs
             }
             catch
             {
-                return new byte[4];
+                return new byte[16];
             }
         }
 
@@ -542,12 +543,12 @@ namespace EvalkitSoftware.View.Dialogs
         }
 
         /// <summary>
-        /// Reads the blocks at 0x00, 0x10, ..., 0xF0 and appends them to readArray without clearing
-        /// it. It relies on the list having been cleared by burnExtEEPROM or by the previous
-        /// recreateAllStrings.
+        /// Reads the blocks at 0x00, 0x10, ..., 0xF0 into readArray, cleared first so that bytes a
+        /// failed decode left behind do not shift the layout.
         /// </summary>
         private void readAllEEPROM()
         {
+            readArray.Clear();
             for (ushort i = 0; i < 16; i++)
             {
                 byte address = (byte)(i * 0x10);
@@ -576,8 +577,8 @@ namespace EvalkitSoftware.View.Dialogs
         /// <summary>
         /// Reverses createNumberFromText: bytes 0x00 0x01 0x00 0x32 give "1" and "50", which
         /// reverses to "05", i.e. 1.05. The value is parsed with the invariant culture but shown
-        /// with the current culture's "N" format, so in comma-decimal cultures the box shows a
-        /// comma, which createNumberFromText accepts.
+        /// in the current culture, so in comma-decimal cultures the box shows a comma, which
+        /// createNumberFromText accepts.
         /// </summary>
         private double recreateNumbers(TextBox tb, ushort noDecimals)
         {
@@ -596,9 +597,9 @@ namespace EvalkitSoftware.View.Dialogs
             fracPart = new string(fracArray);
             tempValue = Convert.ToDouble(intPart + "." + fracPart, CultureInfo.InvariantCulture);
 
-            // The box shows the value rounded to noDecimals, and a later burn writes that text. A
-            // stored 1.333 shown with two decimals is burned back as 1.33.
-            tb.Text = tempValue.ToString("N" + noDecimals.ToString());
+            // The box shows at least noDecimals decimals and every stored one, without group
+            // separators, so a later burn writes the stored value back: 1.333 shows as "1.333".
+            tb.Text = tempValue.ToString("0." + new string('0', noDecimals) + "###");
 
             return tempValue;
         }
@@ -623,8 +624,8 @@ namespace EvalkitSoftware.View.Dialogs
         }
 
         /// <summary>
-        /// The ID is parsed as 16-bit, so values above 65535 or non-numbers restart at 1, and 65535
-        /// wraps to 0.
+        /// The ID is parsed as 32-bit like createUniqueIDArray writes it, and non-numbers restart at
+        /// 1.
         /// </summary>
         private void btn_4971_std_Click(object sender, EventArgs e)
         {
@@ -656,11 +657,11 @@ namespace EvalkitSoftware.View.Dialogs
             tbS33.Text = "10";
             
 
-            ushort unqiueIDTemp;
+            uint unqiueIDTemp;
 
             try
             {
-                unqiueIDTemp = Convert.ToUInt16(tbUniqueCode.Text);
+                unqiueIDTemp = Convert.ToUInt32(tbUniqueCode.Text);
                 unqiueIDTemp += 1;
             }
             catch
