@@ -226,10 +226,10 @@ namespace EvalkitSoftware
             System.Threading.Thread.Sleep(1);
             // Check received data bytes
                 if (data != null)
-                    if (data.Length > 12)
+                    if (data.Length > 0)
                     {
-                        // Chunks of 12 bytes or fewer are ignored entirely. Longer ones accumulate
-                        // across calls, so a frame split between two chunks is still parsed.
+                        // Chunks accumulate across calls, so a frame split between two chunks is
+                        // still parsed.
                         dataFromBuffer.AddRange(data);
                         while (dataFromBuffer.Count > 11)
                         {

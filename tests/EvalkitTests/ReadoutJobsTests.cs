@@ -314,5 +314,48 @@ namespace EvalkitTests
                 disconnect(prg);
             }
         }
+
+        [Fact]
+        public void TriggeredReadout_CancelledCaptureIsNotMixedIntoTheNext()
+        {
+            Programmer prg = connect("current1=5\n", out currentSensor sensor);
+            Form host = new Form();
+            Button start = null;
+            try
+            {
+                configClass.outputMap = 0;
+                configClass.crossTalk = false;
+                configClass.mvPerAmpSensor1 = configClass.mvPerAmpSensor2 = configClass.mvPerAmpSensor3 = 10;
+                MenuStrip ms = new MenuStrip();
+                MainPanel panel = new MainPanel(sensor, ref ms);
+                host.Controls.Add(panel);
+                host.Show();
+                Func<string, Control> get = n => panel.Controls.Find(n, true)[0];
+                // The mode list does not offer the triggered mode today; the panel handles it.
+                ComboBox mode = (ComboBox)get("cbModeSelection");
+                mode.Items.Add("Triggered");
+                mode.SelectedItem = "Triggered";
+                start = (Button)get("bStart");
+                start.PerformClick();
+                Assert.Equal("Waiting", start.Text);
+                // The board's capture of 5 A arrives, and the user cancels before it is shown.
+                Thread.Sleep(50);
+                start.PerformClick();
+                Assert.Equal("Trigger", start.Text);
+                File.WriteAllText(Environment.GetEnvironmentVariable("EVALKIT_SIMBOARD"), "current1=-3\n");
+                start.PerformClick();
+                TextBox average = (TextBox)get("tbAverageS1");
+                double step = 3.3 / 4095 * 1000 / 10 + 0.0005;
+                pumpUntil(() => average.Text != "" && Math.Abs(double.Parse(average.Text) + 3) <= step, 10000);
+                Assert.InRange(double.Parse(average.Text), -3 - step, -3 + step);
+            }
+            finally
+            {
+                if (start != null && start.Text == "Waiting")
+                    start.PerformClick();
+                host.Close();
+                disconnect(prg);
+            }
+        }
     }
 }

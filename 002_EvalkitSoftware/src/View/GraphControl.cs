@@ -194,6 +194,7 @@ namespace EvalkitSoftware.View
                     // never below 1. Math.Round without a mode rounds halves to even, so with the
                     // setting at 10 a range of 25 gives 2, not 3.
                     YAxisInterval = Math.Max(1, (float)Math.Round((double)(yAxisMaximum - yAxisMinimum) / IntervalCalculatorForY_axe, 0));
+                    needRecalc = true;
                     Invalidate();
                 }
             }
@@ -210,6 +211,7 @@ namespace EvalkitSoftware.View
                     // Uses the current maximum, so when both limits change, the interval reflects
                     // both only after the second setter has run.
                     YAxisInterval = Math.Max(1, (float)Math.Round((double)(yAxisMaximum - yAxisMinimum) / IntervalCalculatorForY_axe, 0));
+                    needRecalc = true;
                     Invalidate();
                 }
             }
@@ -689,6 +691,7 @@ namespace EvalkitSoftware.View
                     r.Width -= ((int)size.Height + axisDescriptionFont.Height);
                 }
             }
+            stringFormat.Dispose();
         }
 
         private void PaintNumberScale(Graphics g, ref Rectangle r)
@@ -725,7 +728,8 @@ namespace EvalkitSoftware.View
             {
                 // Number of intervals between labels; there is one more label than intervals.
                 // Example: limits 0..100 with an interval of 20 give 5 intervals and 6 labels,
-                // written from the maximum at the top downwards.
+                // written from the maximum at the top downwards. Each label shows the value at its
+                // height: labels, ticks and grid lines are all (max - min) / count apart.
                 count = (float)Math.Round((yAxisMaximum - yAxisMinimum) / yAxisInterval, MidpointRounding.ToEven);
                 dystance = (float)(r.Height / count);
                 numStr = new string[(int)count + 1];
@@ -739,7 +743,7 @@ namespace EvalkitSoftware.View
                     {
                         max = w;
                     }
-                    val -= yAxisInterval;
+                    val = yAxisMaximum - (i + 1) * (yAxisMaximum - yAxisMinimum) / count;
                 }
                 float y = r.Top;
                 for (int i = 0; i < numStr.Length; i++)
@@ -797,6 +801,7 @@ namespace EvalkitSoftware.View
             }
 
             b.Dispose();
+            stringFormat.Dispose();
         }
 
         private void PaintGraphBackground(Graphics g, ref Rectangle r)
@@ -814,7 +819,7 @@ namespace EvalkitSoftware.View
         private void PaintPoints(Graphics g, ref Rectangle r)
         {
             // displayRectangle keeps the rectangle the coordinates were computed for. They are
-            // recomputed only after a resize, an append or an explicit rescale, not on every
+            // recomputed only after a resize, an append or a change of the y limits, not on every
             // paint.
             if (needRecalc)
             {
@@ -1121,8 +1126,6 @@ namespace EvalkitSoftware.View
             // from both new limits. The 5-unit margin keeps the extremes off the frame.
             YAxisMaximum = max + 5;
             YAxisMinimum = min - 5;
-            // The axis setters only invalidate; needRecalc is set here so the curve is also
-            // rescaled to the new limits.
             needRecalc = true;
             Invalidate();
         }
@@ -1135,6 +1138,7 @@ namespace EvalkitSoftware.View
             mGraphSetY_axe.ShowDialog(this);
             YAxisMaximum = mGraphSetY_axe.MaximumY_axe;
             YAxisMinimum = mGraphSetY_axe.MinimumY_axe;
+            mGraphSetY_axe.Dispose();
             needRecalc = true;
             Invalidate();
         }

@@ -37,8 +37,8 @@ namespace EvalkitSoftware.View.DevicePanels
         private byte readoutMode;
 
         /// <summary>
-        /// Held by the receive callbacks while they append frames, and by the continuous refresh
-        /// loop while it takes frameList.
+        /// Held by the receive callbacks while they append frames, and by the refresh loops while
+        /// they read or take the frame lists.
         /// </summary>
         private object mLock = new object();
         #endregion
@@ -535,11 +535,9 @@ namespace EvalkitSoftware.View.DevicePanels
                 meanS2 += crf.getCurrentSensor2Amps();
                 meanS3 += crf.getCurrentSensor3Amps();
             }
-            // The fixed divisor 10000 matches the frame count at which tRefreshValues ends the
-            // capture.
-            meanS1 /= 10000f;
-            meanS2 /= 10000f;
-            meanS3 /= 10000f;
+            meanS1 /= frameListTriggered.Count;
+            meanS2 /= frameListTriggered.Count;
+            meanS3 /= frameListTriggered.Count;
             oscPanel.updateAverages(meanS1, meanS2, meanS3);
         }
 
@@ -566,13 +564,17 @@ namespace EvalkitSoftware.View.DevicePanels
                     if (frameListTriggered.Count > 9999)
                     {
                         // The average must be taken before the loop below, which empties
-                        // frameListTriggered.
-                        averageValuesTriggered();
-                        while (frameListTriggered.Count > 0)
-                        {                            
-                            setChartTriggered(frameListTriggered[0]);
-                            writeToFile(frameListTriggered[0]);
-                            frameListTriggered.RemoveAt(0);
+                        // frameListTriggered. mLock keeps the receive callback from adding frames
+                        // meanwhile.
+                        lock (mLock)
+                        {
+                            averageValuesTriggered();
+                            while (frameListTriggered.Count > 0)
+                            {
+                                setChartTriggered(frameListTriggered[0]);
+                                writeToFile(frameListTriggered[0]);
+                                frameListTriggered.RemoveAt(0);
+                            }
                         }
                         // After the capture the controls are restored from this worker thread and
                         // the readout is stopped. bStart returns to "Trigger" without a click.
@@ -712,9 +714,12 @@ namespace EvalkitSoftware.View.DevicePanels
         /// </summary>
         private void setVrefTextBox()
         {
-            if(frameList.Count > 5)
+            lock (mLock)
             {
-                contPanel.updateTB(frameList[frameList.Count -1]);
+                if(frameList.Count > 5)
+                {
+                    contPanel.updateTB(frameList[frameList.Count -1]);
+                }
             }
         }
 
@@ -776,13 +781,13 @@ namespace EvalkitSoftware.View.DevicePanels
         /// <summary>
         /// A continuous frame is 12 bytes: 0xaa, ten payload bytes, then a checksum over the
         /// payload. On a bad header or checksum one byte is dropped and the search resumes, so the
-        /// stream falls back into step after lost bytes. Chunks of 12 bytes or fewer are not added
-        /// at all. A partial frame left at the end stays in dataFromBuffer for the next chunk.
+        /// stream falls back into step after lost bytes. A partial frame left at the end stays in
+        /// dataFromBuffer for the next chunk, however short the chunks are.
         /// </summary>
         public void ProcessRxData(byte[] data)
         {
             Thread.Sleep(1);
-            if (data != null && data.Length > 12)
+            if (data != null && data.Length > 0)
             {
                 dataFromBuffer.AddRange(data);
                 while (dataFromBuffer.Count > 11)
@@ -961,6 +966,9 @@ namespace EvalkitSoftware.View.DevicePanels
                     bStart.Text = "Trigger";
                     mDevice.startReadout(false, ProcessRxDataTriggered);
                     TerminateRefreshThreadMainPanel();
+                    // The aborted capture's bytes and frames must not reach the next one.
+                    dataFromBuffer.Clear();
+                    frameListTriggered.Clear();
                     oscPanel.EnableBoxes(true);
                 }
             }
