@@ -155,5 +155,37 @@ namespace EvalkitTests
             Assert.Equal(oBase, pbf.getOBase(0));
             pbf.Dispose();
         }
+
+        [Fact]
+        public void ManualCalibrationByEnterKeyThenBackToDefaultMode()
+        {
+            var dwc = new EvalkitSoftware.View.SettingsPanels.doubleWordCalibration(ref mSensor);
+            Func<string, object> field = n => dwc.GetType().GetField(n, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dwc);
+            MethodInfo cmdKey = dwc.GetType().GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance);
+            Action enter = () => cmdKey.Invoke(dwc, new object[] { new Message(), Keys.Return });
+            ((TextBox)field("tbTargetTransfer")).Text = "8";
+            ((TextBox)field("tbTetCurrent")).Text = "10";
+            ((CheckBox)field("cbManualEntry")).Checked = true;
+
+            // The Vout stage by Enter: Itest at gain code 210 and 570, then 0 A at both.
+            string[] entries = { "0.1", "0.2", "0", "0" };
+            foreach (string v in entries)
+            {
+                TextBox box = ((TextBox)field("tbVout570")).Enabled ? (TextBox)field("tbVout570") : (TextBox)field("tbVout210");
+                box.Text = v;
+                enter();
+                // The bench's 25 degC is the start temperature the drift check compares with.
+                Assert.InRange((double)field("initialTemperature"), 24, 26);
+            }
+            Assert.False(((Button)field("btnVout")).Enabled);
+            Assert.True(((Button)field("btnOffsetVoltage")).Enabled);
+
+            // Back to default mode a calibration starts again at Vout@Itest.
+            ((CheckBox)field("cbManualEntry")).Checked = false;
+            Assert.True(((Button)field("btnVout")).Enabled);
+            Assert.False(((Button)field("btnOffsetVoltage")).Enabled);
+            Assert.False(((Button)field("btnBurn")).Enabled);
+            dwc.Dispose();
+        }
     }
 }

@@ -231,7 +231,7 @@ namespace EvalkitTests
                 sensor.setRegister(0, 5, 100);
                 sensor.setRegister(1, 5, 200);
                 sensor.setRegister(2, 5, 300);
-                // Not shown: without a handle its worker fills the boxes and the chart itself.
+                // Not shown: its worker's updates arrive through the messages pumped below.
                 form = new registersReadout(ref sensor);
                 Func<string, Control> get = n => form.Controls.Find(n, true)[0];
                 get("tbRegister").Text = "5";

@@ -142,8 +142,8 @@ namespace EvalkitSoftware.View
                         tvEEPROM.Nodes.Add(TNode);
                         CurRootNode = TNode;
                         CurDisplMem = newEEPDev;
+                LoadMemoryContent();
             }            
-            LoadMemoryContent();
         }
 
         private void LoadMemoryContent()
@@ -373,8 +373,11 @@ namespace EvalkitSoftware.View
         private void dgvEEPROM_SelectionChanged(object sender, EventArgs e)
         {
             // Dropping the grid's own selection keeps its selection color from hiding the field
-            // highlight.
-            dgvEEPROM.CurrentCell.Selected = false;
+            // highlight. Clearing the rows leaves no current cell.
+            if (dgvEEPROM.CurrentCell != null)
+            {
+                dgvEEPROM.CurrentCell.Selected = false;
+            }
         }
 
         private void bBurn_Click(object sender, EventArgs e)
@@ -488,9 +491,10 @@ namespace EvalkitSoftware.View
                     try
                     {
                         System.Xml.Serialization.XmlSerializer XmlFile = new System.Xml.Serialization.XmlSerializer(newEEPDev.GetType());
-                        System.IO.TextWriter tw = new System.IO.StreamWriter(ConfigFileSave.FileName);
-                        XmlFile.Serialize(tw, newEEPDev);
-                        tw.Close();
+                        using (System.IO.TextWriter tw = new System.IO.StreamWriter(ConfigFileSave.FileName))
+                        {
+                            XmlFile.Serialize(tw, newEEPDev);
+                        }
                     }
                     catch (Exception ex)
                     {

@@ -63,7 +63,9 @@ namespace EvalkitSoftware.View
             this.mDevice = device;
             this.exit = false;
             configCharts();
-            // The thread is started last, after the controls and the chart axes are set up.
+            // The thread is started last, after the controls, the chart axes and the window handle
+            // are set up, so the worker reaches the controls only through BeginInvoke.
+            CreateHandle();
             startThread();
         }
         #endregion
@@ -120,8 +122,8 @@ namespace EvalkitSoftware.View
             
             while (!exit)
             {
-                // Any exception in a pass is dropped, and the loop starts the next pass at once
-                // with no delay.
+                // An exception in a pass is logged, and the loop starts the next pass after a
+                // short delay.
                 try
                 {
                     lock (mLockObject)
@@ -142,18 +144,17 @@ namespace EvalkitSoftware.View
 
                     tempReading[2] = mDevice.readRegister(2, (UInt16)registerToReadCopy);
 
-                    // The custom format "#.##" turns a reading of 0 into an empty string, so a
-                    // zero shows as a blank box.
-                    SetTextboxText(tbSensor1, tempReading[0].ToString("#.##"));
-                    SetTextboxText(tbSensor2, tempReading[1].ToString("#.##"));
-                    SetTextboxText(tbSensor3, tempReading[2].ToString("#.##"));
+                    SetTextboxText(tbSensor1, tempReading[0].ToString());
+                    SetTextboxText(tbSensor2, tempReading[1].ToString());
+                    SetTextboxText(tbSensor3, tempReading[2].ToString());
 
                     SetChart(tempReading[0], tempReading[1], tempReading[2]);
                     writeToFile(tempReading);
                 }
-                catch
+                catch (Exception ex)
                 {
-
+                    HelperLibrary.Singleton<HelperLibrary.Logger>.Instance.Log("Error at reading registers: " + ex.Message, HelperLibrary.Logger.LogLevel.ERROR);
+                    Thread.Sleep(100);
                 }
             }
 
@@ -274,11 +275,15 @@ namespace EvalkitSoftware.View
             cTemperature.ChartAreas[0].AxisX.Maximum = (UInt16)nudNoSamples.Value + 1;
             cTemperature.ChartAreas[0].AxisX.Minimum = 1;
 
-            cTemperature.ChartAreas[0].AxisY.Maximum = (UInt16)nudYMax.Value;
-            cTemperature.ChartAreas[0].AxisY.Minimum = (UInt16)nudYMin.Value;
-            // The decimal result is truncated by the cast. For example, 5000 gives 500 and 25
-            // gives 2.
-            cTemperature.ChartAreas[0].AxisY.Interval = (UInt16)(nudYMax.Value / (decimal)n);
+            // The Y axis keeps its range while Y Min is not below Y Max.
+            if (nudYMin.Value < nudYMax.Value)
+            {
+                cTemperature.ChartAreas[0].AxisY.Maximum = (UInt16)nudYMax.Value;
+                cTemperature.ChartAreas[0].AxisY.Minimum = (UInt16)nudYMin.Value;
+                // The decimal result is truncated by the cast. For example, 5000 gives 500 and 25
+                // gives 2.
+                cTemperature.ChartAreas[0].AxisY.Interval = (UInt16)(nudYMax.Value / (decimal)n);
+            }
         }
 
         private void bStartLog_Click(object sender, EventArgs e)

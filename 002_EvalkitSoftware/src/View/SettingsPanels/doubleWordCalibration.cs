@@ -246,7 +246,7 @@ namespace EvalkitSoftware.View.SettingsPanels
                     lbInstructions.Text = "New g_base value is: " + newGBase.ToString() + "\nNew o_base value is: " + newOBase.ToString() + "\nTo burn new values, press Burn button!";
                     btnOffsetVoltage.Enabled = false;
                     tbOffsetMinus40.Enabled = false;
-                    if (newGBase > 2048 || newGBase < 0 || newOBase > 127 || newOBase < -127)
+                    if (newGBase >= 2048 || newGBase <= 0 || newOBase >= 127 || newOBase <= -127)
                     {
                         lbInstructions.Text += "\nValues out of range";
                         btnBurn.Enabled = false;
@@ -279,7 +279,7 @@ namespace EvalkitSoftware.View.SettingsPanels
                 vOffsetMinus40 = sampleSensor.getValueFromSensorNoReset(tbOffsetMinus40, selectedSensor, "mV", 2500);
                 calculateNewOBase();
                 lbInstructions.Text = "New g_base value is: " + newGBase.ToString() + "\nNew o_base value is: " + newOBase.ToString() + "\nTo burn new values, press Burn EEPROM button!";
-                if (newGBase > 2048 || newGBase < 0 || newOBase > 127 || newOBase < -127)
+                if (newGBase >= 2048 || newGBase <= 0 || newOBase >= 127 || newOBase <= -127)
                 {
                     lbInstructions.Text += "\nValues out of range";
                     btnBurn.Enabled = false;
@@ -654,13 +654,16 @@ namespace EvalkitSoftware.View.SettingsPanels
                 lbInstructions.Text = "Apply test current and press Vout@Itest button";
                 btnVout.Text = "Vout@Itest";
                 // Leaving manual mode disables the entry boxes, because in default mode the values
-                // come from the sensor.
+                // come from the sensor, and a calibration starts again at Vout@Itest.
                 tbVout210.Enabled = false; 
                 tbVout570.Enabled = false;
                 tbOffset40.Enabled = false;
                 tbOffsetMinus40.Enabled = false;
                 lbg210.Text = "@gainCW 210[V]";
                 lbg570.Text = "@gainCW 570[V]";
+                btnVout.Enabled = true;
+                btnOffsetVoltage.Enabled = false;
+                btnBurn.Enabled = false;
                 btnReset.Visible = false;
             }
         }
@@ -706,14 +709,15 @@ namespace EvalkitSoftware.View.SettingsPanels
         //events --------------------------------------------------------------------------------------
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            // In manual mode, Enter advances whichever step is enabled, with the Vout step tried
-            // first. The key is still passed on to the base class afterwards.
+            // In manual mode, Enter advances whichever step is enabled as a click on its button
+            // would, with the Vout step tried first. The key is still passed on to the base class
+            // afterwards.
             if (keyData == Keys.Return)
             {
                 if (cbManualEntry.Checked)
                 {
                     if (btnVout.Enabled)
-                        btnVoutHandler();
+                        btnVout_Click(btnVout, EventArgs.Empty);
                     else if (btnOffsetVoltage.Enabled)
                         btnOffsetHandler();
                 }
