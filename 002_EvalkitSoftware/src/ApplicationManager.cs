@@ -23,8 +23,8 @@ namespace EvalkitSoftware
         Logger mLog;
         LogWindow mlogWindow;
         /// <summary>
-        /// Static lock shared by device-change and GUI events, which arrive from the separate
-        /// thread of each window.
+        /// Static lock shared by startup and by device-change and GUI events, which arrive from the
+        /// separate thread of each window.
         /// </summary>
         private static object mLockObject = new object();
 
@@ -319,7 +319,7 @@ namespace EvalkitSoftware
         {
             for (int i = 0; i < mConnectedProgrammer.Count;)
             {
-                if (!SerialConDevices.Exists((SN) => { return mConnectedProgrammer[i].Prg.ToString().Contains("Current"); }))
+                if (!SerialConDevices.Exists((SN) => { return SN == mConnectedProgrammer[i].Prg.SerialNumber; }))
                 {
                     // Same window rule as in DisconnectGuiFromProgrammer, but with the second
                     // argument set to true.
@@ -365,8 +365,11 @@ namespace EvalkitSoftware
                 StartMainWindow();
 
                 // Check USB interface and detect new programmer
-                EnumerateDevices();
-                RefreshProgrammerList();
+                lock (mLockObject)
+                {
+                    EnumerateDevices();
+                    RefreshProgrammerList();
+                }
             }
             catch (Exception e)
             {

@@ -220,7 +220,7 @@ namespace EvalkitSoftware
                 }
             }
 
-            if (!headerWritten)
+            if (mTempStream != null && !headerWritten)
             {
                 writeHeader();
             }

@@ -35,7 +35,7 @@ namespace EvalkitSoftware
             frameList.Clear();
             mDevice.startReadout(true, ProcessRxData);
             System.Threading.Thread.Sleep(1000);
-            frameList.Clear();
+            lock (frameList) frameList.Clear();
             System.Threading.Thread.Sleep(time);
             mDevice.startReadout(false, ProcessRxData);
             System.Threading.Thread.Sleep(250);
@@ -226,10 +226,10 @@ namespace EvalkitSoftware
             System.Threading.Thread.Sleep(1);
             // Check received data bytes
                 if (data != null)
-                    if (data.Length > 12)
+                    if (data.Length > 0)
                     {
-                        // Chunks of 12 bytes or fewer are ignored entirely. Longer ones accumulate
-                        // across calls, so a frame split between two chunks is still parsed.
+                        // Chunks accumulate across calls, so a frame split between two chunks is
+                        // still parsed.
                         dataFromBuffer.AddRange(data);
                         while (dataFromBuffer.Count > 11)
                         {
@@ -237,7 +237,7 @@ namespace EvalkitSoftware
                             // time to resynchronise.
                             if (dataFromBuffer[0] == 0xAA)
                             {
-                                frameList.Add(new contReadFrame(dataFromBuffer.GetRange(0, 12).ToArray()));
+                                lock (frameList) frameList.Add(new contReadFrame(dataFromBuffer.GetRange(0, 12).ToArray()));
                                 dataFromBuffer.RemoveRange(0, 12);
                             }
                             else dataFromBuffer.RemoveAt(0);

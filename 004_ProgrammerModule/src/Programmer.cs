@@ -62,6 +62,11 @@ namespace ProgrammerModule
             get{ return mFtdiDevice.LocationID;}
         }
 
+        public string SerialNumber
+        {
+            get{ return mFtdiDevice.SerialNumber;}
+        }
+
 
         public eByteOrdering ByteOrdering
         {

@@ -16,6 +16,7 @@ namespace FTDIDeviceModule
         private readonly FTDI mFtdi = new FTDI();
         private readonly uint mLocationId;
         private readonly string mProductId;
+        private readonly string mSerialNumber;
         private int mBaudRate = 9600;
         private int mReadTimeout = 1000;
         private int mWriteTimeout = 1000;
@@ -26,10 +27,12 @@ namespace FTDIDeviceModule
         {
             mLocationId = node.LocId;
             mProductId = (node.ID & 0xFFFF).ToString("X4");
+            mSerialNumber = node.SerialNumber;
         }
 
         public uint LocationID { get { return mLocationId; } }
         public string ProductId { get { return mProductId; } }
+        public string SerialNumber { get { return mSerialNumber; } }
         public bool IsOpen { get { return mFtdi.IsOpen; } }
 
         public int BaudRate

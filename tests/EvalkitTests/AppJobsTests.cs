@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Configuration;
 using System.IO;
@@ -15,6 +16,7 @@ using EvalkitSoftware.View.Dialogs;
 using FTD2XX_NET;
 using FTDIDeviceModule;
 using HelperLibrary;
+using MemoryModule;
 using ProgrammerModule;
 using SensorModule;
 using Xunit;
@@ -83,6 +85,22 @@ namespace EvalkitTests
             return mPrg;
         }
 
+        private static void Invoke(object am, string method, params object[] args)
+        {
+            typeof(ApplicationManager).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(am, args);
+        }
+
+        /// <summary>A main window connected to the board as its connect button connects it.</summary>
+        private MainWindow ConnectWindow(object am)
+        {
+            MainWindow window = new MainWindow(new MemoryRestoreRecord());
+            ((List<MainWindow>)Field("mMainWindows").GetValue(am)).Add(window);
+            Enumerate(am);
+            mPrg = ((List<Programmer>)Field("mAvailableProgrammer").GetValue(am)).Single();
+            Invoke(am, "ConnectGuiToProgrammer", window, mPrg.ToString());
+            return window;
+        }
+
         [Fact]
         public void StartAndRefresh_ListTheBoardOnce()
         {
@@ -93,6 +111,45 @@ namespace EvalkitTests
             List<Programmer> available = (List<Programmer>)Field("mAvailableProgrammer").GetValue(am);
             Assert.Equal(new[] { "Current Toolbox" }, available.Select(p => p.ToString()));
             Assert.False(available[0].IsOpen);
+        }
+
+        [Fact]
+        public void Refresh_DropsAConnectedBoardOnlyWhenItsSerialNumberIsGone()
+        {
+            object am = NewApplicationManager();
+            ConnectWindow(am);
+            IList connected = (IList)Field("mConnectedProgrammer").GetValue(am);
+
+            Enumerate(am);
+            Assert.Equal(1, connected.Count);
+
+            // The board is unplugged while another, unrelated board stays open.
+            Invoke(am, "RemoveDetachedDevices", new List<string> { "FT5XK2QA" });
+            Assert.Equal(0, connected.Count);
+            Assert.False(mPrg.IsOpen);
+
+            // The window tells of the lost connection in a message box of its own.
+            Func<Form> box = () => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "" && f is not MainWindow);
+            ReadoutJobsTests.pumpUntil(() => box() != null, 5000);
+            Form lost = box();
+            Assert.NotNull(lost);
+            lost.Invoke(new Action(lost.Close));
+        }
+
+        [Fact]
+        public void Disconnect_TurnsOffTheSensorMenus()
+        {
+            object am = NewApplicationManager();
+            MainWindow window = ConnectWindow(am);
+            ((ComboBox)window.Controls.Find("cbSensor", true)[0]).SelectedItem = TLE4972.sSensorType;
+            MenuStrip menu = (MenuStrip)window.Controls.Find("menuStrip1", true)[0];
+            Assert.True(menu.Enabled);
+
+            Invoke(am, "DisconnectGuiFromProgrammer", window, EvalkitSoftware.Properties.Settings.Default.ConnectedIndicator + mPrg.ToString());
+
+            Assert.False(mPrg.IsOpen);
+            // The menus and their function keys open the sensor dialogs, which need a device.
+            Assert.False(menu.Enabled);
         }
 
         [Fact]

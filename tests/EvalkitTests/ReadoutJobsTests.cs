@@ -78,6 +78,23 @@ namespace EvalkitTests
         }
 
         [Fact]
+        public void TransferFactor_ReadoutKeepsFramesOfShortChunks()
+        {
+            currentSensor sensor = null;
+            getDataFromSensor reader = new getDataFromSensor(ref sensor);
+            byte[] frame = { 0xAA, 0x3E, 0x00, 0x88, 0, 0, 0x88, 0, 0, 0x88, 0, 0xD6 };
+
+            // One whole frame, then one split over two chunks.
+            reader.ProcessRxData(frame);
+            reader.ProcessRxData(frame.Take(5).ToArray());
+            reader.ProcessRxData(frame.Skip(5).ToArray());
+
+            List<contReadFrame> frames = (List<contReadFrame>)typeof(getDataFromSensor).GetField("frameList", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(reader);
+            Assert.Equal(2, frames.Count);
+            Assert.Equal(1.700, frames[1].getVadcSensor1V(), 3);
+        }
+
+        [Fact]
         public void TempReading_Headless_CountsReadoutsUntilStopped()
         {
             Programmer prg = connect("temperature1=30\ntemperature2=45.5\ntemperature3=60\n", out currentSensor sensor);
@@ -262,6 +279,14 @@ namespace EvalkitTests
                 File.Delete(log);
                 disconnect(prg);
             }
+        }
+
+        [Fact]
+        public void FileLogging_NoFileChosen_WritesNothing()
+        {
+            // Logging checked but no file chosen yet, or the save dialog cancelled.
+            fileLogging logger = new fileLogging("Normal readout", null);
+            Assert.Null(Record.Exception(() => { logger.writeData("1.700"); logger.writeData(Environment.NewLine); }));
         }
 
         [Fact]

@@ -173,6 +173,7 @@ namespace EvalkitSoftware.View
                 }
                 mProgrammer = null;
                 mDevice = null;
+                menuStrip1.Enabled = false;
                 if (ConnectionLost)
                 { 
                     // The message box runs on its own thread so the GUI thread is not blocked
@@ -726,11 +727,8 @@ namespace EvalkitSoftware.View
                 }           
                 else
                 {
-                    // The result of directFlash is not checked here; flashed is set to true
-                    // whatever it returns.
-                    directFlash();
+                    flashed = directFlash();
                     directFlashNeeded = false;
-                    flashed = true;
                 }
             
 

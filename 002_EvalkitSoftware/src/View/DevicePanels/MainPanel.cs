@@ -776,13 +776,13 @@ namespace EvalkitSoftware.View.DevicePanels
         /// <summary>
         /// A continuous frame is 12 bytes: 0xaa, ten payload bytes, then a checksum over the
         /// payload. On a bad header or checksum one byte is dropped and the search resumes, so the
-        /// stream falls back into step after lost bytes. Chunks of 12 bytes or fewer are not added
-        /// at all. A partial frame left at the end stays in dataFromBuffer for the next chunk.
+        /// stream falls back into step after lost bytes. A partial frame left at the end stays in
+        /// dataFromBuffer for the next chunk.
         /// </summary>
         public void ProcessRxData(byte[] data)
         {
             Thread.Sleep(1);
-            if (data != null && data.Length > 12)
+            if (data != null && data.Length > 0)
             {
                 dataFromBuffer.AddRange(data);
                 while (dataFromBuffer.Count > 11)
