@@ -153,6 +153,37 @@ namespace EvalkitTests
         }
 
         [Fact]
+        public void Reconnect_FailedDirectFlash_GoesNoFurther()
+        {
+            File.WriteAllBytes(mFirmware, new byte[300]);
+            object am = NewApplicationManager();
+            MainWindow window = ConnectWindow(am);
+            string connected = EvalkitSoftware.Properties.Settings.Default.ConnectedIndicator + mPrg.ToString();
+            ComboBox sensors = (ComboBox)window.Controls.Find("cbSensor", true)[0];
+
+            // The link fails while the window first flashes; the user is asked to reconnect.
+            mPrg.CloseConnection();
+            System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 50 };
+            t.Tick += (s, e) =>
+            {
+                Form info = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "Info");
+                if (info == null)
+                    return;
+                t.Dispose();
+                info.Close();
+            };
+            t.Start();
+            window.Show();
+            Invoke(am, "DisconnectGuiFromProgrammer", window, connected);
+
+            // On reconnect the MCU runs its application, so the direct flash fails.
+            Invoke(am, "ConnectGuiToProgrammer", window, mPrg.ToString());
+            Assert.True(mPrg.IsOpen);
+            Assert.Equal(-1, sensors.SelectedIndex);
+            window.Hide();
+        }
+
+        [Fact]
         public void ExeConfig_HoldsEverySettingAtItsDefault()
         {
             string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "EvalkitSoftware.exe");
