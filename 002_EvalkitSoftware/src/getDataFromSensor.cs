@@ -35,7 +35,7 @@ namespace EvalkitSoftware
             frameList.Clear();
             mDevice.startReadout(true, ProcessRxData);
             System.Threading.Thread.Sleep(1000);
-            frameList.Clear();
+            lock (frameList) frameList.Clear();
             System.Threading.Thread.Sleep(time);
             mDevice.startReadout(false, ProcessRxData);
             System.Threading.Thread.Sleep(250);
@@ -237,7 +237,7 @@ namespace EvalkitSoftware
                             // time to resynchronise.
                             if (dataFromBuffer[0] == 0xAA)
                             {
-                                frameList.Add(new contReadFrame(dataFromBuffer.GetRange(0, 12).ToArray()));
+                                lock (frameList) frameList.Add(new contReadFrame(dataFromBuffer.GetRange(0, 12).ToArray()));
                                 dataFromBuffer.RemoveRange(0, 12);
                             }
                             else dataFromBuffer.RemoveAt(0);
