@@ -226,6 +226,22 @@ namespace EvalkitTests
             }
         }
 
+        /// <summary>
+        /// Shows a readout panel for the sensor in host, every sensor at mvPerAmp, and returns a
+        /// lookup of the panel's controls by name.
+        /// </summary>
+        private static Func<string, Control> showMainPanel(Form host, currentSensor sensor, float mvPerAmp)
+        {
+            configClass.outputMap = 0;      // the mode the board's calibration sector is marked for
+            configClass.crossTalk = false;
+            configClass.mvPerAmpSensor1 = configClass.mvPerAmpSensor2 = configClass.mvPerAmpSensor3 = mvPerAmp;
+            MenuStrip ms = new MenuStrip();
+            MainPanel panel = new MainPanel(sensor, ref ms);
+            host.Controls.Add(panel);
+            host.Show();
+            return n => panel.Controls.Find(n, true)[0];
+        }
+
         internal static void pumpUntil(Func<bool> done, int ms)
         {
             DateTime end = DateTime.Now.AddMilliseconds(ms);
@@ -298,14 +314,7 @@ namespace EvalkitTests
             Button start = null;
             try
             {
-                configClass.outputMap = 0;      // the mode the board's calibration sector is marked for
-                configClass.crossTalk = false;
-                configClass.mvPerAmpSensor1 = configClass.mvPerAmpSensor2 = configClass.mvPerAmpSensor3 = 25;
-                MenuStrip ms = new MenuStrip();
-                MainPanel panel = new MainPanel(sensor, ref ms);
-                host.Controls.Add(panel);
-                host.Show();
-                Func<string, Control> get = n => panel.Controls.Find(n, true)[0];
+                Func<string, Control> get = showMainPanel(host, sensor, 25);
                 ((ComboBox)get("cbModeSelection")).SelectedItem = "Continous Readout";
                 answerSaveDialog(log);
                 ((CheckBox)get("cbLogData")).Checked = true;
@@ -348,14 +357,7 @@ namespace EvalkitTests
             Button start = null;
             try
             {
-                configClass.outputMap = 0;
-                configClass.crossTalk = false;
-                configClass.mvPerAmpSensor1 = configClass.mvPerAmpSensor2 = configClass.mvPerAmpSensor3 = 10;
-                MenuStrip ms = new MenuStrip();
-                MainPanel panel = new MainPanel(sensor, ref ms);
-                host.Controls.Add(panel);
-                host.Show();
-                Func<string, Control> get = n => panel.Controls.Find(n, true)[0];
+                Func<string, Control> get = showMainPanel(host, sensor, 10);
                 // The mode list does not offer the triggered mode today; the panel handles it.
                 ComboBox mode = (ComboBox)get("cbModeSelection");
                 mode.Items.Add("Triggered");
