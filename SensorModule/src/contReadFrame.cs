@@ -247,12 +247,12 @@ namespace SensorModule
             // The setting is in mV per A, so current = (V - Vref) * 1000 / mVperA. Example: 0.1 V
             // at 100 mV/A gives 1 A. A zero setting yields infinity rather than an exception,
             // since this is float division.
-            float outputVoltageV=5;
+            float sensitivity=5;
             float current=0;
             if (sensor == 1)
             {
-                outputVoltageV = configClass.mvPerAmpSensor1;
-                current = (voltage - reference) * ((float)(1 / outputVoltageV) * 1000f);
+                sensitivity = configClass.mvPerAmpSensor1;
+                current = (voltage - reference) * ((float)(1 / sensitivity) * 1000f);
                 // Mode 1 (fullyDifferential) halves the result. The cross-talk path applies the
                 // same halving in CrossTalkCalculation.
                 if(configClass.outputModeEEPS1 == 1)
@@ -260,15 +260,15 @@ namespace SensorModule
             }
             else if (sensor == 2)
             {
-                outputVoltageV = configClass.mvPerAmpSensor2;
-                current = (voltage - reference) * ((float)(1 / outputVoltageV) * 1000f);
+                sensitivity = configClass.mvPerAmpSensor2;
+                current = (voltage - reference) * ((float)(1 / sensitivity) * 1000f);
                 if (configClass.outputModeEEPS2 == 1) 
                     current = current / 2f;
             }
             else if (sensor == 3)
             {
-                outputVoltageV = configClass.mvPerAmpSensor3;
-                current = (voltage - reference) * ((float)(1 / outputVoltageV) * 1000f);
+                sensitivity = configClass.mvPerAmpSensor3;
+                current = (voltage - reference) * ((float)(1 / sensitivity) * 1000f);
                 if (configClass.outputModeEEPS3 == 1) 
                     current = current / 2f;
             }
