@@ -407,7 +407,7 @@ namespace SensorModule
             }
 
             UInt16 ergebnis = (UInt16)((~actualValue.composeNumber()) & 0xFF);
-            return (ushort)ergebnis;
+            return ergebnis;
         }
         
         private UInt16[] calculateCRCArray(Memory mem)
