@@ -464,7 +464,7 @@ namespace EvalkitSoftware.View.SettingsPanels
 
                 // The signed value is replaced by its 8-bit pattern, for example -5 becomes 251,
                 // so after this newOBase no longer holds the signed base.
-                if (newOBase < 0) newOBase = (short)(((short)(newOBase)) & 0xff);
+                if (newOBase < 0) newOBase = (short)(newOBase & 0xff);
                 newEEPDev.FindBlock("O_BASE").Value = newOBase;
             }
 
