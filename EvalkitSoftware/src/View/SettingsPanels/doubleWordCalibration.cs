@@ -86,12 +86,12 @@ namespace EvalkitSoftware.View.SettingsPanels
             mDevice.enableTestMode(selectedSensor);
             mDevice.setRegister(selectedSensor, 0x20, codeVal);
             Thread.Sleep(150);
-            ushort reg5F = mDevice.readRegister(selectedSensor, 0x25);
+            ushort reg25 = mDevice.readRegister(selectedSensor, 0x25);
             Thread.Sleep(20);
             // This is a read-modify-write, so only bit 12 of register 0x25 is set and the other
             // bits are kept.
-            reg5F |= 0x1000;
-            mDevice.setRegister(selectedSensor, 0x25, reg5F);
+            reg25 |= 0x1000;
+            mDevice.setRegister(selectedSensor, 0x25, reg25);
             Thread.Sleep(250);
         }
 
@@ -107,10 +107,10 @@ namespace EvalkitSoftware.View.SettingsPanels
             mDevice.setRegister(selectedSensor, 0x21, codeVal);
             Thread.Sleep(150);
             //first trigger
-            ushort reg5F = mDevice.readRegister(selectedSensor, 0x25);
+            ushort reg25 = mDevice.readRegister(selectedSensor, 0x25);
             Thread.Sleep(20);
-            reg5F |= 0x1000;
-            mDevice.setRegister(selectedSensor, 0x25, reg5F);
+            reg25 |= 0x1000;
+            mDevice.setRegister(selectedSensor, 0x25, reg25);
             Thread.Sleep(250);
         }
 
