@@ -258,7 +258,7 @@ namespace EvalkitTests
             Programmer prg = connect("", out currentSensor sensor);
             string log = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".csv");
             registersReadout form = null;
-            MethodInfo closing = typeof(registersReadout).GetMethod("tempReading_FormClosing", BindingFlags.NonPublic | BindingFlags.Instance);
+            MethodInfo closing = typeof(registersReadout).GetMethod("registersReadout_FormClosing", BindingFlags.NonPublic | BindingFlags.Instance);
             try
             {
                 sensor.setRegister(0, 5, 100);
@@ -276,7 +276,7 @@ namespace EvalkitTests
                 Assert.Equal("Stop", get("bStartLog").Text);
                 Thread.Sleep(100);
                 closing.Invoke(form, new object[] { form, new FormClosingEventArgs(CloseReason.UserClosing, false) });
-                double charted = ((Chart)get("cTemperature")).Series[2].Points.Last().YValues[0];
+                double charted = ((Chart)get("cRegisters")).Series[2].Points.Last().YValues[0];
                 form.Dispose();
                 Assert.Equal(300, charted);
                 string sep = EvalkitSoftware.Properties.Settings.Default.Seperator;

@@ -28,7 +28,7 @@ namespace EvalkitSoftware.View
         private Label label2;
         private Label label3;
         private TextBox tbSensor1;
-        private System.Windows.Forms.DataVisualization.Charting.Chart cTemperature;
+        private System.Windows.Forms.DataVisualization.Charting.Chart cRegisters;
         private TableLayoutPanel tableLayoutPanel4;
         private GroupBox groupBox1;
         private TableLayoutPanel tableLayoutPanel5;
@@ -73,7 +73,7 @@ namespace EvalkitSoftware.View
         #region functions
         private void startThread()
         {
-            continousRead = new System.Threading.Thread(readTemp);
+            continousRead = new System.Threading.Thread(readRegisters);
             // A background thread does not keep the process alive if the form is never closed
             // normally.
             continousRead.IsBackground = true;
@@ -88,37 +88,37 @@ namespace EvalkitSoftware.View
             }
             else
             {
-                if(cTemperature.ChartAreas[0].AxisY.Maximum != 100)
+                if(cRegisters.ChartAreas[0].AxisY.Maximum != 100)
                 {
                     if(t1 > 50 || t2 > 50 || t3 > 50)
                     {
-                        cTemperature.ChartAreas[0].AxisY.Maximum = 100;
-                        cTemperature.ChartAreas[0].AxisY.Interval = 20;
+                        cRegisters.ChartAreas[0].AxisY.Maximum = 100;
+                        cRegisters.ChartAreas[0].AxisY.Interval = 20;
                     }
                 }
-                if (cTemperature.ChartAreas[0].AxisY.Maximum != 150)
+                if (cRegisters.ChartAreas[0].AxisY.Maximum != 150)
                 {
                     if (t1 > 100 || t2 > 100 || t3 > 100)
                     {
-                        cTemperature.ChartAreas[0].AxisY.Maximum = 150;
-                        cTemperature.ChartAreas[0].AxisY.Interval = 30;
+                        cRegisters.ChartAreas[0].AxisY.Maximum = 150;
+                        cRegisters.ChartAreas[0].AxisY.Interval = 30;
                     }
                 }
-                if(cTemperature.ChartAreas[0].AxisY.Maximum != 50)
+                if(cRegisters.ChartAreas[0].AxisY.Maximum != 50)
                 {
                     if(t1 < 50 && t2 < 50 && t3 < 50)
                     {
-                        cTemperature.ChartAreas[0].AxisY.Maximum = 50;
-                        cTemperature.ChartAreas[0].AxisY.Interval = 10;
+                        cRegisters.ChartAreas[0].AxisY.Maximum = 50;
+                        cRegisters.ChartAreas[0].AxisY.Interval = 10;
                     }
                 }
 
             }
         }
-        private void readTemp()
+        private void readRegisters()
         {
             byte registerToReadCopy;
-            UInt16[] tempReading = new UInt16[3];
+            UInt16[] registerValues = new UInt16[3];
             
             while (!exit)
             {
@@ -137,19 +137,19 @@ namespace EvalkitSoftware.View
                     // Each readRegister call is preceded by enableTestMode with the same sensor
                     // index, 0 to 2. Keep each pair together and in this order.
                     mDevice.enableTestMode(0);
-                    tempReading[0] = mDevice.readRegister(0, (UInt16)registerToReadCopy);
+                    registerValues[0] = mDevice.readRegister(0, (UInt16)registerToReadCopy);
                     mDevice.enableTestMode(1);
-                    tempReading[1] = mDevice.readRegister(1, (UInt16)registerToReadCopy);
+                    registerValues[1] = mDevice.readRegister(1, (UInt16)registerToReadCopy);
                     mDevice.enableTestMode(2);
 
-                    tempReading[2] = mDevice.readRegister(2, (UInt16)registerToReadCopy);
+                    registerValues[2] = mDevice.readRegister(2, (UInt16)registerToReadCopy);
 
-                    SetTextboxText(tbSensor1, tempReading[0].ToString());
-                    SetTextboxText(tbSensor2, tempReading[1].ToString());
-                    SetTextboxText(tbSensor3, tempReading[2].ToString());
+                    SetTextboxText(tbSensor1, registerValues[0].ToString());
+                    SetTextboxText(tbSensor2, registerValues[1].ToString());
+                    SetTextboxText(tbSensor3, registerValues[2].ToString());
 
-                    SetChart(tempReading[0], tempReading[1], tempReading[2]);
-                    writeToFile(tempReading);
+                    SetChart(registerValues[0], registerValues[1], registerValues[2]);
+                    writeToFile(registerValues);
                 }
                 catch (Exception ex)
                 {
@@ -181,9 +181,9 @@ namespace EvalkitSoftware.View
             }
             else
             {
-                cTemperature.Series[0].Points.AddY((double)v1);
-                cTemperature.Series[1].Points.AddY((double)v2);
-                cTemperature.Series[2].Points.AddY((double)v3);
+                cRegisters.Series[0].Points.AddY((double)v1);
+                cRegisters.Series[1].Points.AddY((double)v2);
+                cRegisters.Series[2].Points.AddY((double)v3);
                 removeElementsFromGraph((UInt16)nudNoSamples.Value);
             }
         }
@@ -196,7 +196,7 @@ namespace EvalkitSoftware.View
             }
             return base.ProcessCmdKey(ref msg, keyData);
         }
-        private void tempReading_FormClosing(object sender, FormClosingEventArgs e)
+        private void registersReadout_FormClosing(object sender, FormClosingEventArgs e)
         {
             // exit must be set before Join, or the loop never ends and Join blocks the UI thread
             // for good.
@@ -218,11 +218,11 @@ namespace EvalkitSoftware.View
         /// </summary>
         private void removeElementsFromGraph(UInt16 noSamples)
         {
-            if (cTemperature.Series[0].Points.Count > noSamples)
+            if (cRegisters.Series[0].Points.Count > noSamples)
             {
-                cTemperature.Series[0].Points.RemoveAt(0);
-                cTemperature.Series[1].Points.RemoveAt(0);
-                cTemperature.Series[2].Points.RemoveAt(0);
+                cRegisters.Series[0].Points.RemoveAt(0);
+                cRegisters.Series[1].Points.RemoveAt(0);
+                cRegisters.Series[2].Points.RemoveAt(0);
             }
         }
 
@@ -233,15 +233,15 @@ namespace EvalkitSoftware.View
 
             // 101 matches 100 samples plus one, the same rule reconfigureChart uses with the
             // default nudNoSamples value.
-            cTemperature.ChartAreas[0].AxisX.Maximum = 101;
-            cTemperature.ChartAreas[0].AxisX.Minimum = 1;
+            cRegisters.ChartAreas[0].AxisX.Maximum = 101;
+            cRegisters.ChartAreas[0].AxisX.Minimum = 1;
 
-            cTemperature.ChartAreas[0].AxisY.Maximum = yMax;
-            cTemperature.ChartAreas[0].AxisY.Minimum = 0;
+            cRegisters.ChartAreas[0].AxisY.Maximum = yMax;
+            cRegisters.ChartAreas[0].AxisY.Minimum = 0;
             // 5000 / 10 puts ticks every 500, matching the default nudYMax value.
-            cTemperature.ChartAreas[0].AxisY.Interval = yMax / n;
+            cRegisters.ChartAreas[0].AxisY.Interval = yMax / n;
 
-            var chartArea = cTemperature.ChartAreas[0];
+            var chartArea = cRegisters.ChartAreas[0];
 
             chartArea.AxisX.ScaleView.Zoomable = true;
             chartArea.AxisY.ScaleView.Zoomable = true;
@@ -272,17 +272,17 @@ namespace EvalkitSoftware.View
             UInt16 n = 10;
 
             // X runs from 1 to samples + 1. For example, 100 samples gives the range 1 to 101.
-            cTemperature.ChartAreas[0].AxisX.Maximum = (UInt16)nudNoSamples.Value + 1;
-            cTemperature.ChartAreas[0].AxisX.Minimum = 1;
+            cRegisters.ChartAreas[0].AxisX.Maximum = (UInt16)nudNoSamples.Value + 1;
+            cRegisters.ChartAreas[0].AxisX.Minimum = 1;
 
             // The Y axis keeps its range while Y Min is not below Y Max.
             if (nudYMin.Value < nudYMax.Value)
             {
-                cTemperature.ChartAreas[0].AxisY.Maximum = (UInt16)nudYMax.Value;
-                cTemperature.ChartAreas[0].AxisY.Minimum = (UInt16)nudYMin.Value;
+                cRegisters.ChartAreas[0].AxisY.Maximum = (UInt16)nudYMax.Value;
+                cRegisters.ChartAreas[0].AxisY.Minimum = (UInt16)nudYMin.Value;
                 // The decimal result is truncated by the cast. For example, 5000 gives 500 and 25
                 // gives 2.
-                cTemperature.ChartAreas[0].AxisY.Interval = (UInt16)(nudYMax.Value / (decimal)n);
+                cRegisters.ChartAreas[0].AxisY.Interval = (UInt16)(nudYMax.Value / (decimal)n);
             }
         }
 
@@ -377,7 +377,7 @@ namespace EvalkitSoftware.View
             this.nudNoSamples = new NumericUpDown();
             this.groupBox3 = new GroupBox();
             this.tbRegister = new TextBox();
-            this.cTemperature = new Chart();
+            this.cRegisters = new Chart();
             this.tableLayoutPanel2.SuspendLayout();
             this.tableLayoutPanel3.SuspendLayout();
             this.groupBox2.SuspendLayout();
@@ -389,7 +389,7 @@ namespace EvalkitSoftware.View
             ((ISupportInitialize)(this.nudYMin)).BeginInit();
             ((ISupportInitialize)(this.nudNoSamples)).BeginInit();
             this.groupBox3.SuspendLayout();
-            ((ISupportInitialize)(this.cTemperature)).BeginInit();
+            ((ISupportInitialize)(this.cRegisters)).BeginInit();
             this.SuspendLayout();
             // 
             // tableLayoutPanel2
@@ -398,7 +398,7 @@ namespace EvalkitSoftware.View
             this.tableLayoutPanel2.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 73.22916F));
             this.tableLayoutPanel2.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 26.77083F));
             this.tableLayoutPanel2.Controls.Add(this.tableLayoutPanel3, 1, 0);
-            this.tableLayoutPanel2.Controls.Add(this.cTemperature, 0, 0);
+            this.tableLayoutPanel2.Controls.Add(this.cRegisters, 0, 0);
             this.tableLayoutPanel2.Dock = DockStyle.Fill;
             this.tableLayoutPanel2.Location = new Point(0, 0);
             this.tableLayoutPanel2.Name = "tableLayoutPanel2";
@@ -660,15 +660,15 @@ namespace EvalkitSoftware.View
             this.tbRegister.Text = "4";
             this.tbRegister.TextChanged += new EventHandler(this.tbRegister_TextChanged);
             // 
-            // cTemperature
+            // cRegisters
             // 
             chartArea1.Name = "ChartArea1";
-            this.cTemperature.ChartAreas.Add(chartArea1);
-            this.cTemperature.Dock = DockStyle.Fill;
+            this.cRegisters.ChartAreas.Add(chartArea1);
+            this.cRegisters.Dock = DockStyle.Fill;
             legend1.Name = "Legend1";
-            this.cTemperature.Legends.Add(legend1);
-            this.cTemperature.Location = new Point(3, 3);
-            this.cTemperature.Name = "cTemperature";
+            this.cRegisters.Legends.Add(legend1);
+            this.cRegisters.Location = new Point(3, 3);
+            this.cRegisters.Name = "cRegisters";
             series1.ChartArea = "ChartArea1";
             series1.ChartType = SeriesChartType.Spline;
             series1.Legend = "Legend1";
@@ -681,12 +681,12 @@ namespace EvalkitSoftware.View
             series3.ChartType = SeriesChartType.Spline;
             series3.Legend = "Legend1";
             series3.Name = "Sensor 3 [LSB]";
-            this.cTemperature.Series.Add(series1);
-            this.cTemperature.Series.Add(series2);
-            this.cTemperature.Series.Add(series3);
-            this.cTemperature.Size = new Size(697, 320);
-            this.cTemperature.TabIndex = 1;
-            this.cTemperature.Text = "chart1";
+            this.cRegisters.Series.Add(series1);
+            this.cRegisters.Series.Add(series2);
+            this.cRegisters.Series.Add(series3);
+            this.cRegisters.Size = new Size(697, 320);
+            this.cRegisters.TabIndex = 1;
+            this.cRegisters.Text = "chart1";
             // 
             // registersReadout
             // 
@@ -697,7 +697,7 @@ namespace EvalkitSoftware.View
             this.Name = "registersReadout";
             this.StartPosition = FormStartPosition.CenterParent;
             this.Text = "Registers Readout";
-            this.FormClosing += new FormClosingEventHandler(this.tempReading_FormClosing);
+            this.FormClosing += new FormClosingEventHandler(this.registersReadout_FormClosing);
             this.tableLayoutPanel2.ResumeLayout(false);
             this.tableLayoutPanel3.ResumeLayout(false);
             this.groupBox2.ResumeLayout(false);
@@ -712,7 +712,7 @@ namespace EvalkitSoftware.View
             ((ISupportInitialize)(this.nudNoSamples)).EndInit();
             this.groupBox3.ResumeLayout(false);
             this.groupBox3.PerformLayout();
-            ((ISupportInitialize)(this.cTemperature)).EndInit();
+            ((ISupportInitialize)(this.cRegisters)).EndInit();
             this.ResumeLayout(false);
         }
     }
