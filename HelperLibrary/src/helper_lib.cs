@@ -576,14 +576,14 @@ namespace HelperLibrary
                 {
                     // Example: {0x01, 0x02, 0x03, 0x04} gives 0x04030201 here and 0x01020304 in
                     // big endian.
-                    Nr += (uint)((uint)Data[i] << (8 * i));
+                    Nr += (uint)Data[i] << (8 * i);
                 }
             }
             else
             {
                 for (int i = Data.Length - 1; i >= 0; i--)
                 {
-                    Nr += (uint)((uint)Data[i] << (8 * (Data.Length - 1 - i)));
+                    Nr += (uint)Data[i] << (8 * (Data.Length - 1 - i));
                 }
             }
 
