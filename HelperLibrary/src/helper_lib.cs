@@ -576,14 +576,14 @@ namespace HelperLibrary
                 {
                     // Example: {0x01, 0x02, 0x03, 0x04} gives 0x04030201 here and 0x01020304 in
                     // big endian.
-                    Nr += (uint)Data[i] << (8 * i);
+                    Nr += (uint)Data[i] << (ByteBits * i);
                 }
             }
             else
             {
                 for (int i = Data.Length - 1; i >= 0; i--)
                 {
-                    Nr += (uint)Data[i] << (8 * (Data.Length - 1 - i));
+                    Nr += (uint)Data[i] << (ByteBits * (Data.Length - 1 - i));
                 }
             }
 
@@ -605,12 +605,12 @@ namespace HelperLibrary
         {
             if (Endian == eByteOrdering.LittleEndian)
             {
-                byte[] BArr = new byte[2] { (byte)data, (byte)(data >> 8) };
+                byte[] BArr = new byte[2] { (byte)data, (byte)(data >> ByteBits) };
                 return BArr;
             }
             else
             {
-                byte[] BArr = new byte[2] { (byte)(data >> 8), (byte)data};
+                byte[] BArr = new byte[2] { (byte)(data >> ByteBits), (byte)data};
                 return BArr;
             }
         }
@@ -628,12 +628,12 @@ namespace HelperLibrary
         {
             if (Endian == eByteOrdering.LittleEndian)
             {
-                byte[] BArr = new byte[4] { (byte)data, (byte)(data >> 8), (byte)(data >> ByteConversions.WordBits), (byte)(data >> 24) };
+                byte[] BArr = new byte[4] { (byte)data, (byte)(data >> ByteBits), (byte)(data >> WordBits), (byte)(data >> 24) };
                 return BArr;
             }
             else
             {
-                byte[] BArr = new byte[4] { (byte)(data >> 24), (byte)(data >> ByteConversions.WordBits), (byte)(data >> 8), (byte)data };
+                byte[] BArr = new byte[4] { (byte)(data >> 24), (byte)(data >> WordBits), (byte)(data >> ByteBits), (byte)data };
                 return BArr;
             }
         }
@@ -806,7 +806,7 @@ namespace HelperLibrary
             // result starts as the whole value. Its bit 0 ends up at bit 15 after the final shift,
             // while its higher bits are pushed past bit 15 and dropped by the 16-bit assignments.
             result = value;
-            shift = Convert.ToUInt16(16 - 1);
+            shift = Convert.ToUInt16(WordBits - 1);
             value >>= 1; // Shift one since the last bit remains the same
 
             /* PERFORM BIT-REVERSAL */
