@@ -799,9 +799,9 @@ namespace HelperLibrary
         /// Reverses the order of all 16 bits rather than swapping the two bytes: 0x0001 gives
         /// 0x8000, 0x0003 gives 0xC000 and 0x8000 gives 0x0001.
         /// </summary>
-        public static ushort SwapEndianess(ushort value)
+        public static ushort ReverseBits(ushort value)
         {
-            ushort result, temp;
+            ushort result;
             ushort shift;
             // result starts as the whole value. Its bit 0 ends up at bit 15 after the final shift,
             // while its higher bits are pushed past bit 15 and dropped by the 16-bit assignments.
@@ -813,7 +813,7 @@ namespace HelperLibrary
             while (value > 0)
             {
                 result <<= 1;
-                result |= temp = (ushort)(value & 1);
+                result |= (ushort)(value & 1);
                 shift--;
                 value >>= 1;
             }
