@@ -210,8 +210,7 @@ namespace EvalkitSoftware
             }
             catch
             {
-                Logger.LogLevel level = Logger.LogLevel.WARNING;
-                Singleton<Logger>.Instance.Log("Error at reading eeprom. Default values of 10", level);
+                Singleton<Logger>.Instance.Log("Error at reading eeprom. Default values of 10", Logger.LogLevel.WARNING);
                 configClass.outputModeEEPS1 = 10;
                 configClass.outputModeEEPS2 = 10;
                 configClass.outputModeEEPS3 = 10;
