@@ -463,7 +463,7 @@ namespace EvalkitSoftware.View
                     configClass.mPrg = mProgrammer;
                     configClass.mLog = mLog;
                     DevicePanels.MainPanel lMainPanel = new DevicePanels.MainPanel(mDevice, ref menuStrip1);
-                    ConfigureGuiForDevice((UserControl)lMainPanel);
+                    ConfigureGuiForDevice(lMainPanel);
 
                     SetNewMainPanel(lMainPanel);
                     // Enabling the menu strip also turns on the F1 to F8 and F12 shortcuts in
@@ -498,7 +498,7 @@ namespace EvalkitSoftware.View
                     configClass.mLog = mLog;
                     DevicePanels.MainPanel lMainPanel = new DevicePanels.MainPanel(mDevice, ref menuStrip1);
 
-                    ConfigureGuiForDevice((UserControl)lMainPanel);
+                    ConfigureGuiForDevice(lMainPanel);
 
                     SetNewMainPanel(lMainPanel);
                     menuStrip1.Enabled = true;
