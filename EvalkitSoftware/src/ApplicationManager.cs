@@ -248,7 +248,7 @@ namespace EvalkitSoftware
         /// </summary>
         bool CreateCurrentSensorProgrammer(FTDIDevice spd)
         {
-            bool found = true;
+            bool failed = true;
 
             try
             {
@@ -264,7 +264,7 @@ namespace EvalkitSoftware
                 prg.OpenConnection();
                 prg.CloseConnection();
                 mAvailableProgrammer.Add(prg);
-                found = false;
+                failed = false;
             }
             catch (Exception e)
             {
@@ -272,7 +272,7 @@ namespace EvalkitSoftware
                 mLog.Log(e.Message, Logger.LogLevel.CRITICAL_ERROR);
             }
 
-            return found;
+            return failed;
         }
 
         private void EnumerateDevices()
