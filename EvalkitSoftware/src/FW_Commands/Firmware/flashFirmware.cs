@@ -49,7 +49,7 @@ namespace EvalkitSoftware.FW_Commands.Firmware
         /// Returns true whenever the whole flash procedure completes, and false on any exception
         /// thrown inside it.
         /// </summary>
-        private bool checkIfMcuInBootMode()
+        private bool tryFlashProcedure()
         {
             try
             {
@@ -79,7 +79,7 @@ namespace EvalkitSoftware.FW_Commands.Firmware
 
         public bool flashTheFlash()
         {
-            if (!checkIfMcuInBootMode())
+            if (!tryFlashProcedure())
             {
                 return false;
             }
