@@ -731,7 +731,7 @@ namespace EvalkitSoftware.View
                 // written from the maximum at the top downwards. Each label shows the value at its
                 // height: labels, ticks and grid lines are all (max - min) / count apart.
                 count = (float)Math.Round((yAxisMaximum - yAxisMinimum) / yAxisInterval, MidpointRounding.ToEven);
-                dystance = (float)(r.Height / count);
+                dystance = r.Height / count;
                 numStr = new string[(int)count + 1];
                 float val = yAxisMaximum;
                 float max = 0;
@@ -774,7 +774,7 @@ namespace EvalkitSoftware.View
             {
 
                 count = (float)Math.Round((xAxisMaximum - xAxisMinimum) / xAxisInterval, MidpointRounding.ToEven);
-                dystance = (float)(r.Width / count);
+                dystance = r.Width / count;
                 numStr = new string[(int)count + 1];
                 float val = xAxisMinimum;
                 float max = 0;
@@ -868,7 +868,7 @@ namespace EvalkitSoftware.View
             {
                 //Main ticks
                 count = (float)Math.Round((yAxisMaximum - yAxisMinimum) / yAxisInterval, MidpointRounding.ToEven);
-                dystance = (float)(r.Height / count);
+                dystance = r.Height / count;
                 // The bound Bottom + 1 lets the last tick at Bottom be drawn even when the summed
                 // float steps land slightly past it.
                 for (float y = r.Top; y < r.Bottom + 1; y += dystance)
@@ -879,7 +879,7 @@ namespace EvalkitSoftware.View
                 }
 
                 // Auxiliary ticks
-                dystance = (float)(r.Height / count / (yAxisMinTicks + 1));
+                dystance = r.Height / count / (yAxisMinTicks + 1);
                 for (float y = r.Top; y < r.Bottom + 1; y += dystance)
                 {
                     p1 = new PointF(r.Left - (isMinorTickOutside ? 2 : 0), y);
@@ -892,7 +892,7 @@ namespace EvalkitSoftware.View
                 {
                     if (isMajorTickInside)
                     {
-                        dystance = (float)(r.Height / count);
+                        dystance = r.Height / count;
                         for (float y = r.Top + dystance; y < r.Bottom + 1 - dystance; y += dystance)
                         {
                             p1 = new PointF(r.Right - 4, y);
@@ -903,7 +903,7 @@ namespace EvalkitSoftware.View
 
                     if (isMinorTickInside)
                     {
-                        dystance = (float)(r.Height / count / (yAxisMinTicks + 1));
+                        dystance = r.Height / count / (yAxisMinTicks + 1);
                         for (float y = r.Top + dystance; y < r.Bottom + 1 - dystance; y += dystance)
                         {
                             p1 = new PointF(r.Right - 2, y);
@@ -918,7 +918,7 @@ namespace EvalkitSoftware.View
             {
                 //Main ticks
                 count = (float)Math.Round((xAxisMaximum - xAxisMinimum) / xAxisInterval, MidpointRounding.ToEven);
-                dystance = (float)(r.Width / count);
+                dystance = r.Width / count;
                 for (float x = r.Left; x < r.Right + 1; x += dystance)
                 {
                     p1 = new PointF(x, r.Bottom - (isMajorTickInside ? 4 : 0));
@@ -927,7 +927,7 @@ namespace EvalkitSoftware.View
                 }
 
                 // Auxiliary ticks
-                dystance = (float)(r.Width / count / (xAxisMinTicks + 1));
+                dystance = r.Width / count / (xAxisMinTicks + 1);
                 for (float x = r.Left; x < r.Right + 1; x += dystance)
                 {
                     p1 = new PointF(x, r.Bottom - (isMinorTickInside ? 2 : 0));
@@ -940,7 +940,7 @@ namespace EvalkitSoftware.View
                 {
                     if (isMajorTickInside)
                     {
-                        dystance = (float)(r.Width / count);
+                        dystance = r.Width / count;
                         for (float x = r.Left + dystance; x < r.Right + 1 - dystance; x += dystance)
                         {
                             p1 = new PointF(x, r.Top + 4);
@@ -951,7 +951,7 @@ namespace EvalkitSoftware.View
 
                     if (isMinorTickInside)
                     {
-                        dystance = (float)(r.Width / count / (xAxisMinTicks + 1));
+                        dystance = r.Width / count / (xAxisMinTicks + 1);
                         for (float x = r.Left + dystance; x < r.Right + 1 - dystance; x += dystance)
                         {
                             p1 = new PointF(x, r.Top + 2);
@@ -986,7 +986,7 @@ namespace EvalkitSoftware.View
                 {
                     // Main lines of grid
                     count = (float)Math.Round((yAxisMaximum - yAxisMinimum) / yAxisInterval, MidpointRounding.ToEven);
-                    dystance = (float)(r.Height / count);
+                    dystance = r.Height / count;
                     // The last line is left out because it would lie on the frame. Lines stop 5 px
                     // short of the frame at both ends.
                     for (float y = r.Top; y < r.Bottom + 1 - dystance; y += dystance)
@@ -1001,7 +1001,7 @@ namespace EvalkitSoftware.View
                 {
                     // Main lines of grid
                     count = (float)Math.Round((xAxisMaximum - xAxisMinimum) / xAxisInterval, MidpointRounding.ToEven);
-                    dystance = (float)(r.Width / count);
+                    dystance = r.Width / count;
                     for (float x = r.Left; x < r.Right + 1 - dystance; x += dystance)
                     {
                         p1 = new PointF(x, r.Top + 5);
