@@ -1028,12 +1028,12 @@ namespace EvalkitSoftware.View
                 coordinates = new PointF[count];
             }
 
-            float y_minus_end = yAxisMaximum - yAxisMinimum;
+            float yRange = yAxisMaximum - yAxisMinimum;
             float delta_x = displayRectangle.Width / (float)values.Length;
             // Pixels per y unit. Example: a height of 200 with limits 0..100 gives k = 2, so a
             // value of 25 lands 50 px above Bottom. Values outside the limits fall outside the
             // rectangle and are clipped when painted.
-            float k = displayRectangle.Height / y_minus_end;
+            float k = displayRectangle.Height / yRange;
             float x = displayRectangle.Left + (values.Length - count) * delta_x;
 
             float val, y;
