@@ -75,8 +75,8 @@ namespace EvalkitSoftware.View
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.ContextMenuStrip contextMenuStrip1;
         private System.Windows.Forms.ToolStripMenuItem autoscaleToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem propertiesToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem xaxisToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem Y_axisToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem GraphSizeToolStripMenuItem;
 
         /// <summary>
         /// Read once when the control is created; later changes to the setting do not affect an
@@ -1055,8 +1055,8 @@ namespace EvalkitSoftware.View
             this.components = new System.ComponentModel.Container();
             this.contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.autoscaleToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.propertiesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.xaxisToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.Y_axisToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.GraphSizeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.contextMenuStrip1.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -1064,8 +1064,8 @@ namespace EvalkitSoftware.View
             // 
             this.contextMenuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.autoscaleToolStripMenuItem,
-            this.propertiesToolStripMenuItem,
-            this.xaxisToolStripMenuItem});
+            this.Y_axisToolStripMenuItem,
+            this.GraphSizeToolStripMenuItem});
             this.contextMenuStrip1.Name = "contextMenuStrip1";
             this.contextMenuStrip1.Size = new System.Drawing.Size(153, 92);
             // 
@@ -1076,20 +1076,20 @@ namespace EvalkitSoftware.View
             this.autoscaleToolStripMenuItem.Text = "Autoscale";
             this.autoscaleToolStripMenuItem.Click += new System.EventHandler(this.autoscaleToolStripMenuItem_Click);
             // 
-            // propertiesToolStripMenuItem
+            // Y_axisToolStripMenuItem
             // 
-            this.propertiesToolStripMenuItem.Name = "propertiesToolStripMenuItem";
-            this.propertiesToolStripMenuItem.Size = new System.Drawing.Size(152, 22);
-            this.propertiesToolStripMenuItem.Text = "y-axis";
-            this.propertiesToolStripMenuItem.Click += new System.EventHandler(this.Y_axisToolStripMenuItem_Click);
+            this.Y_axisToolStripMenuItem.Name = "Y_axisToolStripMenuItem";
+            this.Y_axisToolStripMenuItem.Size = new System.Drawing.Size(152, 22);
+            this.Y_axisToolStripMenuItem.Text = "y-axis";
+            this.Y_axisToolStripMenuItem.Click += new System.EventHandler(this.Y_axisToolStripMenuItem_Click);
             // 
-            // xaxisToolStripMenuItem
+            // GraphSizeToolStripMenuItem
             // 
-            this.xaxisToolStripMenuItem.Name = "xaxisToolStripMenuItem";
-            this.xaxisToolStripMenuItem.Size = new System.Drawing.Size(152, 22);
-            this.xaxisToolStripMenuItem.Text = "size";
-            this.xaxisToolStripMenuItem.Visible = false;
-            this.xaxisToolStripMenuItem.Click += new System.EventHandler(this.GraphSizeToolStripMenuItem_Click);
+            this.GraphSizeToolStripMenuItem.Name = "GraphSizeToolStripMenuItem";
+            this.GraphSizeToolStripMenuItem.Size = new System.Drawing.Size(152, 22);
+            this.GraphSizeToolStripMenuItem.Text = "size";
+            this.GraphSizeToolStripMenuItem.Visible = false;
+            this.GraphSizeToolStripMenuItem.Click += new System.EventHandler(this.GraphSizeToolStripMenuItem_Click);
             // 
             // GraphControl
             // 
