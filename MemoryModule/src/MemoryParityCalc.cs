@@ -221,8 +221,8 @@ namespace MemoryModule
         /// <returns>has to be sure of 1</returns>
         private uint CalcParityOfRow(uint line, uint LineBitSize, bool RowParityIsOdd)
         {
-            // contains the running parity
-            uint RowParity = 1;
+            // single set bit, shifted onto each bit of the line in turn
+            uint extractor = 1;
             // calulate parity 
             uint ReturnParity = 0;
             // Starting at 1 makes the result the bit that gives the row an odd count of ones,
@@ -238,7 +238,7 @@ namespace MemoryModule
                 if (i != LineBitSize - 1 - this.mRowParityPosition)
                 {
                     // The minus binds tighter than <<, so the shift count is LineBitSize - i - 1.
-                    ReturnParity = ReturnParity ^ ((line & (RowParity << (int)LineBitSize - i - 1)) >> (int)LineBitSize - i - 1);
+                    ReturnParity = ReturnParity ^ ((line & (extractor << (int)LineBitSize - i - 1)) >> (int)LineBitSize - i - 1);
                 }
             }
             return ReturnParity;
