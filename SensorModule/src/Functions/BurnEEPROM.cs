@@ -15,12 +15,12 @@ namespace SensorModule.Functions
 
         public BurnEEPROM(byte sensor, Memory mem) 
         {
-            cmd = 0x26;
+            cmd = (byte)CommandCodes.BurnEEP;
             sensorSelect = sensor;
             noBytesOfData = 0x24;
             noBytesOfDataResponse = 0x00;
 
-            byte[] tmpArr = { 0xaa, cmd, sensorSelect, noBytesOfData, noBytesOfDataResponse };
+            byte[] tmpArr = { startUartFrame, cmd, sensorSelect, noBytesOfData, noBytesOfDataResponse };
             DataOutAdd(tmpArr);
         }
     }

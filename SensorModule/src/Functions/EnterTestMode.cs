@@ -11,12 +11,12 @@ namespace SensorModule.Functions
     {
         public EnterTestMode(byte sensor)
         {
-            cmd = 0x11;
+            cmd = (byte)CommandCodes.EnableTestMode;
             sensorSelect = sensor;
             noBytesOfData = 0x00;
             noBytesOfDataResponse = 0x00;
 
-            byte[] tmpArr = { 0xaa, cmd, sensorSelect, noBytesOfData, noBytesOfDataResponse };
+            byte[] tmpArr = { startUartFrame, cmd, sensorSelect, noBytesOfData, noBytesOfDataResponse };
             DataOutAdd(tmpArr);
         }
     }

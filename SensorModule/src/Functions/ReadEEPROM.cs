@@ -11,12 +11,12 @@ namespace SensorModule.Functions
     {
         public ReadEEPROM(byte sensor)
         {
-            cmd = 0x10;
+            cmd = (byte)CommandCodes.ReadEEP;
             sensorSelect = sensor;
             noBytesOfData = 0x00;
             noBytesOfDataResponse = 0x24;
 
-            byte[] tmpArr = { 0xaa, cmd, sensorSelect, noBytesOfData, noBytesOfDataResponse };
+            byte[] tmpArr = { startUartFrame, cmd, sensorSelect, noBytesOfData, noBytesOfDataResponse };
             DataOutAdd(tmpArr);
         }
     }

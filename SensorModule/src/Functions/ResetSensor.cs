@@ -11,12 +11,12 @@ namespace SensorModule.Functions
     {
         public ResetSensor()
         {
-            cmd = 0x13;
+            cmd = (byte)CommandCodes.ResetSensor;
             sensorSelect = 0x0;
             noBytesOfData = 0x00;
             noBytesOfDataResponse = 0x00;
 
-            byte[] tmpArr = { 0xaa, cmd, sensorSelect, noBytesOfData, noBytesOfDataResponse };
+            byte[] tmpArr = { startUartFrame, cmd, sensorSelect, noBytesOfData, noBytesOfDataResponse };
             DataOutAdd(tmpArr);
         }
     }

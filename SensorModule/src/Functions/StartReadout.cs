@@ -11,12 +11,12 @@ namespace SensorModule.Functions
     {
         public StartReadout()
         {
-            cmd = 0x14;
+            cmd = (byte)CommandCodes.StartReadout;
             sensorSelect = 0x0;
             noBytesOfData = 0x00;
             noBytesOfDataResponse = 0x00;
 
-            byte[] tmpArr = { 0xaa, cmd, sensorSelect, noBytesOfData, noBytesOfDataResponse };
+            byte[] tmpArr = { startUartFrame, cmd, sensorSelect, noBytesOfData, noBytesOfDataResponse };
             DataOutAdd(tmpArr);
         }
     }

@@ -11,12 +11,12 @@ namespace SensorModule.Functions
     {
         public burnFlash()
         {
-            cmd = 0x32;
+            cmd = (byte)CommandCodes.CMDWriteFlashSector;
             sensorSelect = 0x0;
             noBytesOfData = 0x0e;
             noBytesOfDataResponse = 0x00;
 
-            byte[] tmpArr = { 0xaa, cmd, sensorSelect, noBytesOfData, noBytesOfDataResponse };
+            byte[] tmpArr = { startUartFrame, cmd, sensorSelect, noBytesOfData, noBytesOfDataResponse };
             DataOutAdd(tmpArr);
         }
     }

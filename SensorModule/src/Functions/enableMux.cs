@@ -11,12 +11,12 @@ namespace SensorModule.Functions
     {
         public enableMux()
         {
-            cmd = 0x29;
+            cmd = (byte)CommandCodes.EnableMux;
             sensorSelect = 0x0;
             noBytesOfData = 0x02;
             noBytesOfDataResponse = 0x00;
 
-            byte[] tmpArr = { 0xaa, cmd, sensorSelect, noBytesOfData, noBytesOfDataResponse };
+            byte[] tmpArr = { startUartFrame, cmd, sensorSelect, noBytesOfData, noBytesOfDataResponse };
             DataOutAdd(tmpArr);
         }
     }

@@ -11,12 +11,12 @@ namespace SensorModule.Functions
     {
         public getRegisterValue(byte sensor)
         {
-            cmd = 0x18;
+            cmd = (byte)CommandCodes.GetRegisterValue;
             sensorSelect = sensor;
             noBytesOfData = 0x00;
             noBytesOfDataResponse = 0x02;
 
-            byte[] tmpArr = { 0xaa, cmd, sensorSelect, noBytesOfData, noBytesOfDataResponse };
+            byte[] tmpArr = { startUartFrame, cmd, sensorSelect, noBytesOfData, noBytesOfDataResponse };
             DataOutAdd(tmpArr);
         }
     }

@@ -12,12 +12,12 @@ namespace SensorModule.Functions
     {
         public initMCU()
         {
-            cmd = 0x22;
+            cmd = (byte)CommandCodes.MCUStart;
             sensorSelect = 0x0;
             noBytesOfData = 0x02;
             noBytesOfDataResponse = 0x00;
 
-            byte[] tmpArr = { 0xaa, cmd, sensorSelect, noBytesOfData, noBytesOfDataResponse };
+            byte[] tmpArr = { startUartFrame, cmd, sensorSelect, noBytesOfData, noBytesOfDataResponse };
             DataOutAdd(tmpArr);
         }
     }

@@ -11,12 +11,12 @@ namespace SensorModule.Functions
     {
         public readFlash()
         {
-            cmd = 0x33;
+            cmd = (byte)CommandCodes.CMDReadFlashSector;
             sensorSelect = 0x0;
             noBytesOfData = 0x00;
             noBytesOfDataResponse = 0x0e;
 
-            byte[] tmpArr = { 0xaa, cmd, sensorSelect, noBytesOfData, noBytesOfDataResponse };
+            byte[] tmpArr = { startUartFrame, cmd, sensorSelect, noBytesOfData, noBytesOfDataResponse };
             DataOutAdd(tmpArr);
         }
     }

@@ -11,12 +11,12 @@ namespace SensorModule.Functions
     {
         public readRegister(byte sensor)
         {
-            cmd = 0x17;
+            cmd = (byte)CommandCodes.ReadRegister;
             sensorSelect = sensor;
             noBytesOfData = 0x02;
             noBytesOfDataResponse = 0x00;
 
-            byte[] tmpArr = { 0xaa, cmd, sensorSelect, noBytesOfData, noBytesOfDataResponse };
+            byte[] tmpArr = { startUartFrame, cmd, sensorSelect, noBytesOfData, noBytesOfDataResponse };
             DataOutAdd(tmpArr);
         }
     }

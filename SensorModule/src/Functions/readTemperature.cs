@@ -11,12 +11,12 @@ namespace SensorModule.Functions
     {
         public readTemperature()
         {
-            cmd = 0x28;
+            cmd = (byte)CommandCodes.ReadTemperature;
             sensorSelect = 0x0;
             noBytesOfData = 0x00;
             noBytesOfDataResponse = 0x06;
 
-            byte[] tmpArr = { 0xaa, cmd, sensorSelect, noBytesOfData, noBytesOfDataResponse };
+            byte[] tmpArr = { startUartFrame, cmd, sensorSelect, noBytesOfData, noBytesOfDataResponse };
             DataOutAdd(tmpArr);
         }
     }

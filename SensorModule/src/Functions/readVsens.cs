@@ -11,12 +11,12 @@ namespace SensorModule.Functions
     {
         public readVsens()
         {
-            cmd = 0x31;
+            cmd = (byte)CommandCodes.ReadVsens;
             sensorSelect = 0x0;
             noBytesOfData = 0x00;
             noBytesOfDataResponse = 0x03;
 
-            byte[] tmpArr = { 0xaa, cmd, sensorSelect, noBytesOfData, noBytesOfDataResponse };
+            byte[] tmpArr = { startUartFrame, cmd, sensorSelect, noBytesOfData, noBytesOfDataResponse };
             DataOutAdd(tmpArr);
         }
     }

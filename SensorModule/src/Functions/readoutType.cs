@@ -11,12 +11,12 @@ namespace SensorModule.Functions
     {
         public readoutType()
         {
-            cmd = 0x16;
+            cmd = (byte)CommandCodes.ConfigOscMode;
             sensorSelect = 0x0;
             noBytesOfData = 0x0A;
             noBytesOfDataResponse = 0x00;
 
-            byte[] tmpArr = { 0xaa, cmd, sensorSelect, noBytesOfData, noBytesOfDataResponse };
+            byte[] tmpArr = { startUartFrame, cmd, sensorSelect, noBytesOfData, noBytesOfDataResponse };
             DataOutAdd(tmpArr);
         }
     }

@@ -11,12 +11,12 @@ namespace SensorModule.Functions
     {
         public setRegister(byte sensor)
         {
-            cmd = 0x30;
+            cmd = (byte)CommandCodes.SetRegister;
             sensorSelect = sensor;
             noBytesOfData = 0x03;
             noBytesOfDataResponse = 0x00;
 
-            byte[] tmpArr = { 0xaa, cmd, sensorSelect, noBytesOfData, noBytesOfDataResponse };
+            byte[] tmpArr = { startUartFrame, cmd, sensorSelect, noBytesOfData, noBytesOfDataResponse };
             DataOutAdd(tmpArr);
         }
     }

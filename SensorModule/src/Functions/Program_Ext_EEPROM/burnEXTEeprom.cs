@@ -11,13 +11,13 @@ namespace SensorModule.Functions.Program_Ext_EEPROM
     {
         public burnEXTEeprom()
         {
-            cmd = 0x23;
+            cmd = (byte)CommandCodes.BurnExtEEPROM;
             sensorSelect = 0x0;
             noBytesOfData = 0x11;
             noBytesOfDataResponse = 0x00;
 
 
-            byte[] tmpArr = { 0xaa, cmd, sensorSelect, noBytesOfData, noBytesOfDataResponse };
+            byte[] tmpArr = { startUartFrame, cmd, sensorSelect, noBytesOfData, noBytesOfDataResponse };
             DataOutAdd(tmpArr);
         }
     }

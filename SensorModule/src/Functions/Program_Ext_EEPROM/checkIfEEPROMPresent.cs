@@ -11,13 +11,13 @@ namespace SensorModule.Functions.Program_Ext_EEPROM
     {
         public checkIfEEPROMPresent()
         {
-            cmd = 0x27;
+            cmd = (byte)CommandCodes.CheckEEPROM;
             sensorSelect = 0x0;
             noBytesOfData = 0x00;
             noBytesOfDataResponse = 0x01;
 
 
-            byte[] tmpArr = { 0xaa, cmd, sensorSelect, noBytesOfData, noBytesOfDataResponse };
+            byte[] tmpArr = { startUartFrame, cmd, sensorSelect, noBytesOfData, noBytesOfDataResponse };
             DataOutAdd(tmpArr);
         }
     }

@@ -11,13 +11,13 @@ namespace SensorModule.Functions.Program_Ext_EEPROM
     {
         public getEXTEEPROMRegValue()
         {
-            cmd = 0x25;
+            cmd = (byte)CommandCodes.GetRegisterValueEXT;
             sensorSelect = 0x0;
             noBytesOfData = 0x00;
             noBytesOfDataResponse = 0x10;
 
 
-            byte[] tmpArr = { 0xaa, cmd, sensorSelect, noBytesOfData, noBytesOfDataResponse };
+            byte[] tmpArr = { startUartFrame, cmd, sensorSelect, noBytesOfData, noBytesOfDataResponse };
             DataOutAdd(tmpArr);
         }
     }

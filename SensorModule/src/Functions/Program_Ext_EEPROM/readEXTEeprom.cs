@@ -11,13 +11,13 @@ namespace SensorModule.Functions.Program_Ext_EEPROM
     {
         public readEXTEeprom()
         {
-            cmd = 0x24;
+            cmd = (byte)CommandCodes.ReadExtEEPROM;
             sensorSelect = 0x0;
             noBytesOfData = 0x02;
             noBytesOfDataResponse = 0x00;
 
 
-            byte[] tmpArr = { 0xaa, cmd, sensorSelect, noBytesOfData, noBytesOfDataResponse };
+            byte[] tmpArr = { startUartFrame, cmd, sensorSelect, noBytesOfData, noBytesOfDataResponse };
             DataOutAdd(tmpArr);
         }
     }
