@@ -263,14 +263,14 @@ namespace EvalkitSoftware.FW_Commands.Firmware
         //This class and its constructor are for the GetFWVers function.
         public getFWVers()
         {
-            cmd = 0x21;
+            cmd = (byte)CommandCodes.GetFWVersion;
             sensorSelect = 0x00;
             noBytesOfData = 0x00;
             noBytesOfDataResponse = 0x02;
 
             // Frame layout: 0xaa header, command, sensor, request length 0, then 2 expected
             // response bytes.
-            byte[] b = new byte[] { 0xaa, this.cmd, this.sensorSelect, this.noBytesOfData, this.noBytesOfDataResponse };
+            byte[] b = new byte[] { startUartFrame, this.cmd, this.sensorSelect, this.noBytesOfData, this.noBytesOfDataResponse };
             DataOutAdd(b);
         }
     }
@@ -281,12 +281,12 @@ namespace EvalkitSoftware.FW_Commands.Firmware
 
         public resetToBootloader()
         {
-            cmd = 0x19;
+            cmd = (byte)CommandCodes.ResetToBL;
             sensorSelect = 0x00;
             noBytesOfData = 0x00;
             noBytesOfDataResponse = 0x00;
 
-            byte[] b = new byte[] { 0xaa, this.cmd, this.sensorSelect, this.noBytesOfData, this.noBytesOfDataResponse };
+            byte[] b = new byte[] { startUartFrame, this.cmd, this.sensorSelect, this.noBytesOfData, this.noBytesOfDataResponse };
             DataOutAdd(b);
         }
     }
