@@ -54,21 +54,21 @@ namespace SensorModule
         {
             // Mode 1 (fullyDifferential) halves the current, matching the non-cross-talk
             // conversion in contReadFrame.
-            if (configClass.outputModeEEPS1==1)
+            if (configClass.outputModeEEPS1 == (uint)configClass.outputModeEEPEnum.fullyDifferential)
                 return (float) i1/2;
             return (float)i1;
         }
 
         public float getCurrentSensor2()
         {
-            if (configClass.outputModeEEPS2 == 1)
+            if (configClass.outputModeEEPS2 == (uint)configClass.outputModeEEPEnum.fullyDifferential)
                 return (float)i2 / 2;
             return (float)i2;
         }
 
         public float getCurrentSensor3()
         {
-            if (configClass.outputModeEEPS3 == 1)
+            if (configClass.outputModeEEPS3 == (uint)configClass.outputModeEEPEnum.fullyDifferential)
                 return (float)i3 / 2;
             return (float)i3;
         }

@@ -255,21 +255,21 @@ namespace SensorModule
                 current = (voltage - reference) * ((float)(1 / sensitivity) * 1000f);
                 // Mode 1 (fullyDifferential) halves the result. The cross-talk path applies the
                 // same halving in CrossTalkCalculation.
-                if(configClass.outputModeEEPS1 == 1)
+                if(configClass.outputModeEEPS1 == (uint)configClass.outputModeEEPEnum.fullyDifferential)
                     current = current / 2f;
             }
             else if (sensor == 2)
             {
                 sensitivity = configClass.mvPerAmpSensor2;
                 current = (voltage - reference) * ((float)(1 / sensitivity) * 1000f);
-                if (configClass.outputModeEEPS2 == 1) 
+                if (configClass.outputModeEEPS2 == (uint)configClass.outputModeEEPEnum.fullyDifferential) 
                     current = current / 2f;
             }
             else if (sensor == 3)
             {
                 sensitivity = configClass.mvPerAmpSensor3;
                 current = (voltage - reference) * ((float)(1 / sensitivity) * 1000f);
-                if (configClass.outputModeEEPS3 == 1) 
+                if (configClass.outputModeEEPS3 == (uint)configClass.outputModeEEPEnum.fullyDifferential) 
                     current = current / 2f;
             }
            

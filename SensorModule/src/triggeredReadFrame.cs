@@ -178,21 +178,21 @@ namespace SensorModule
             {
                 sensitivity = configClass.mvPerAmpSensor1;
                 amp = (voltage - reference) * (1 / (sensitivity) * 1000);
-                if (configClass.outputModeEEPS1 == 1)
+                if (configClass.outputModeEEPS1 == (uint)configClass.outputModeEEPEnum.fullyDifferential)
                     amp = amp / 2.0f;
             }
             else if (sensor == 2)
             {
                 sensitivity = configClass.mvPerAmpSensor2;
                 amp = (voltage - reference) * (1 / (sensitivity) * 1000);
-                if (configClass.outputModeEEPS2 == 1)
+                if (configClass.outputModeEEPS2 == (uint)configClass.outputModeEEPEnum.fullyDifferential)
                     amp = amp / 2.0f;
             }
             else if (sensor == 3)
             {
                 sensitivity = configClass.mvPerAmpSensor3;
                 amp = (voltage - reference) * (1 / (sensitivity) * 1000);
-                if (configClass.outputModeEEPS3 == 1)
+                if (configClass.outputModeEEPS3 == (uint)configClass.outputModeEEPEnum.fullyDifferential)
                     amp = amp / 2.0f;
             }
             return amp;
