@@ -496,11 +496,11 @@ namespace EvalkitSoftware.View.SettingsPanels
             double targetTransfer = convertTextToFloat(tbTargetTransfer);
             // When the output mode value for the selected sensor is 1, the single-ended target
             // from the text box is doubled.
-            if (SensorModule.configClass.outputModeEEPS1 == 1 && selectedSensor == 0)
+            if (SensorModule.configClass.outputModeEEPS1 == (uint)SensorModule.configClass.outputModeEEPEnum.fullyDifferential && selectedSensor == 0)
                 targetTransfer = targetTransfer * 2;
-            if (SensorModule.configClass.outputModeEEPS2 == 1 && selectedSensor == 1)
+            if (SensorModule.configClass.outputModeEEPS2 == (uint)SensorModule.configClass.outputModeEEPEnum.fullyDifferential && selectedSensor == 1)
                 targetTransfer = targetTransfer * 2;
-            if (SensorModule.configClass.outputModeEEPS3 == 1 && selectedSensor == 2)
+            if (SensorModule.configClass.outputModeEEPS3 == (uint)SensorModule.configClass.outputModeEEPEnum.fullyDifferential && selectedSensor == 2)
                 targetTransfer = targetTransfer * 2;
 
             // Itest readings are in volts and zero-current readings in millivolts, hence the
